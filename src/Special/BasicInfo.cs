@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Special.Model;
+
+namespace Special
+{
+    /// <summary>
+    /// 课题信息录入：按 Global.url 显示新建课题、查看课题或某类报告所读的各表，每表一个表格
+    /// （原程序在浏览器中显示报告页面，此处为同一数据上的普通对话框）
+    /// </summary>
+    public class BasicInfo : Form
+    {
+        public bool isFlush = false;
+
+        private TabControl Tab_Tables;
+        private Button But_OK;
+        private Button But_Cancel;
+        internal List<DataTable> tables = new List<DataTable>();
+        private Dictionary<DataTable, string> keyFields = new Dictionary<DataTable, string>();
+        private Dictionary<DataTable, string> tableNames = new Dictionary<DataTable, string>();
+
+        public BasicInfo()
+        {
+            this.Tab_Tables = new TabControl();
+            this.But_OK = new Button();
+            this.But_Cancel = new Button();
+            this.Tab_Tables.Location = new Point(8, 8);
+            this.Tab_Tables.Size = new Size(784, 500);
+            this.Tab_Tables.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.But_OK.Text = "确定";
+            this.But_OK.Location = new Point(616, 516);
+            this.But_OK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.But_OK.Click += new EventHandler(this.But_OK_Click);
+            this.But_Cancel.Text = "取消";
+            this.But_Cancel.Location = new Point(704, 516);
+            this.But_Cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.But_Cancel.DialogResult = DialogResult.Cancel;
+            this.ClientSize = new Size(800, 550);
+            this.Controls.Add(this.Tab_Tables);
+            this.Controls.Add(this.But_OK);
+            this.Controls.Add(this.But_Cancel);
+            this.CancelButton = this.But_Cancel;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Load += new EventHandler(this.BasicInfo_Load);
+        }
+
+        private void BasicInfo_Load(object sender, EventArgs e)
+        {
+            setTables();
+        }
+
+        /// <summary>
+        /// 按 Global.url 读出要编辑的各表
+        /// </summary>
+        internal void setTables()
+        {
+            string id = Convert.ToString(Convert.ToInt64("0" + Global.projectID));
+            string mode = Global.url.Substring(Global.url.IndexOf(':') + 1);
+            tables.Clear();
+            if (mode == "add")
+            {
+                addTable("课题信息", "S_ProjectInfo", "where 1=0", null);
+                tables[0].Rows.Add(tables[0].NewRow());
+            }
+            else
+            {
+                if (mode == "联合承担分本")
+                {
+                    addTable("分本信息", "K_ProFbInfo", "where auto_id=" + Convert.ToInt64("0" + Global.feasibilityID), null);
+                }
+                addTable("课题信息", "S_ProjectInfo", "where auto_id=" + id, null);
+                addTable("单位", "S_UnitInfo", "", null);
+                addTable("人员", "S_People", "", null);
+                addTable("课题单位", "S_REL_ProUnit", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("单位人员", "S_REL_UnitPeople", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("任务", "S_TaskList", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("任务年度", "S_TaskInfo", "where TaskList_Id in (select auto_id from S_TaskList where ProInfo_Id=" + id + ")", null);
+                addTable("经费预算", "S_CostBudget", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("经费来源", "S_CostLy", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("经费分析", "S_CostAnalyze", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("承担项目", "S_BearProject", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("完成项目", "S_CompletePro", "where Proid=" + id, "Proid");
+                addTable("负责人信息", "S_ResponsibleInfo", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("鉴定信息", "K_ResponsibleInfo", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("声明", "S_Announce", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTable("分本", "K_ProFbInfo", "where ProInfo_Id=" + id, "ProInfo_Id");
+            }
+            Tab_Tables.TabPages.Clear();
+            foreach (DataTable dt in tables)
+            {
+                TabPage page = new TabPage(dt.TableName);
+                DataGridView grid = new DataGridView();
+                grid.Dock = DockStyle.Fill;
+                grid.DataSource = dt;
+                grid.ReadOnly = mode == "see";
+                grid.AllowUserToAddRows = mode != "see" && mode != "add";
+                grid.AllowUserToDeleteRows = mode != "see" && mode != "add";
+                page.Controls.Add(grid);
+                Tab_Tables.TabPages.Add(page);
+            }
+            But_OK.Visible = mode != "see";
+        }
+
+        private void addTable(string title, string table, string where, string keyField)
+        {
+            DataLink dl = new DataLink();
+            DBOperator.DatabaseOperate db = dl.getConnection();
+            DataTable dt = db.DbExecuteDataTable("select * from " + table + " " + where);
+            db.DbConnectionClose();
+            dt.TableName = title;
+            foreach (DataColumn col in dt.Columns)
+            {
+                col.ReadOnly = false;
+                col.AllowDBNull = true;
+            }
+            dt.Columns[0].AutoIncrement = false;
+            keyFields[dt] = keyField;
+            tableNames[dt] = table;
+            tables.Add(dt);
+        }
+
+        private void But_OK_Click(object sender, EventArgs e)
+        {
+            this.Validate();
+            saveTables();
+            isFlush = true;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 保存各表的新增、修改和删除；新建课题时生成 PGUID 和课题名称记录
+        /// </summary>
+        internal void saveTables()
+        {
+            DataLink dl = new DataLink();
+            DBOperator.DatabaseOperate db = dl.getConnection();
+            string table = "";
+            foreach (DataTable dt in tables)
+            {
+                table = tableNames[dt];
+                if (Global.url.EndsWith(":add"))
+                {
+                    DataRow row = dt.Rows[0];
+                    db.DbExecuteNonQuery("insert into p_manual (ManualName) values ('" + Convert.ToString(row["ManualName"]).Replace("'", "''") + "')");
+                    row["manual_id"] = db.DbExecuteScalar("select max(auto_id) from p_manual");
+                    row["PGUID"] = Guid.NewGuid().ToString();
+                    row["SubmitState"] = "0";
+                    row["ifComplete"] = "0";
+                    row["UpdateDate"] = DateTime.Now.ToString("yyyy-MM-dd");
+                }
+                foreach (DataRow row in dt.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted)
+                    {
+                        db.DbExecuteNonQuery("delete from " + table + " where auto_id=" + row["auto_id", DataRowVersion.Original]);
+                        continue;
+                    }
+                    if (keyFields[dt] != null && row[keyFields[dt]] == DBNull.Value)
+                    {
+                        row[keyFields[dt]] = Global.projectID;
+                    }
+                    List<string> names = new List<string>();
+                    List<string> values = new List<string>();
+                    foreach (DataColumn col in dt.Columns)
+                    {
+                        if (col.ColumnName.ToLower() == "auto_id" || (row[col] == DBNull.Value && row.RowState == DataRowState.Added && col.DataType != typeof(string)))
+                        {
+                            continue;
+                        }
+                        names.Add(col.ColumnName);
+                        values.Add(row[col] == DBNull.Value ? (col.DataType == typeof(string) ? "''" : "null") : "'" + Convert.ToString(row[col]).Replace("'", "''") + "'");
+                    }
+                    if (row.RowState == DataRowState.Added)
+                    {
+                        db.DbExecuteNonQuery("insert into " + table + " (" + string.Join(",", names) + ") values (" + string.Join(",", values) + ")");
+                    }
+                    else if (row.RowState == DataRowState.Modified)
+                    {
+                        for (int i = 0; i < names.Count; i++)
+                        {
+                            names[i] = names[i] + "=" + values[i];
+                        }
+                        db.DbExecuteNonQuery("update " + table + " set " + string.Join(",", names) + " where auto_id=" + row["auto_id"]);
+                    }
+                }
+                dt.AcceptChanges();
+            }
+            db.DbConnectionClose();
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using Special;
+using Special.Model;
+using Xunit;
+
+namespace Special.Tests
+{
+    public class ProjectServiceTests
+    {
+        private readonly ProjectService service = new ProjectService();
+
+        public ProjectServiceTests()
+        {
+            TestDb.Fresh();
+            TestDb.Exec("insert into p_manual (auto_id, ManualName) values (1, '水稻育种')",
+                        "insert into p_manual (auto_id, ManualName) values (2, '玉米栽培')",
+                        "insert into S_ProjectInfo (auto_id, PGUID, manual_id, DeclareType_Id, proyear, zx, pro, keti, ketianpai, UnitSum, SubmitState, ifComplete) values (1, 'g1', 1, 1, '2013', 'ZX', '01', '02', '03', 0, '0', '0')",
+                        "insert into S_ProjectInfo (auto_id, PGUID, manual_id, DeclareType_Id, proyear, zx, pro, keti, ketianpai, UnitSum, SubmitState, ifComplete) values (2, 'g2', 2, 3, '2014', 'ZX', '05', '06', '07', 2, '1', '2')");
+        }
+
+        [Fact]
+        public void getProjectInfo_lists_projects_and_narrows_by_number_and_name()
+        {
+            ProjectService[] all = service.getProjectInfo("");
+            Assert.Equal(2, all.Length);
+            Assert.Equal("2013ZX0102-03", all[0].ProjectNumber);
+            Assert.Equal("联合申报", all[1].DeclareType);
+            Assert.Equal("3", all[1].DeclareTypeId);
+            Assert.Equal("玉米栽培", all[1].ManualName);
+            Assert.Equal("2", all[1].IfComplete);
+            ProjectService[] byNumber = service.getProjectInfo(" and p.proyear+p.zx+p.pro+p.keti+'-'+p.ketianpai like '%02-03%'");
+            Assert.Equal("g1", Assert.Single(byNumber).PGUID);
+            ProjectService[] byName = service.getProjectInfo(" and m.ManualName like '%玉米%'");
+            Assert.Equal("g2", Assert.Single(byName).PGUID);
+            Assert.Null(service.getProjectInfo(" and m.ManualName like '%小麦%'"));
+        }
+
+        [Fact]
+        public void dellProject_removes_the_project_with_its_rows()
+        {
+            TestDb.Exec("insert into S_TaskList (auto_id, ProInfo_Id) values (5, 1)",
+                        "insert into S_TaskInfo (TaskList_Id) values (5)",
+                        "insert into S_CostBudget (ProInfo_Id) values (1)",
+                        "insert into S_CompletePro (Proid) values (1)",
+                        "insert into S_CostBudget (ProInfo_Id) values (2)");
+            service.dellProject("1");
+            Assert.Equal("g2", Assert.Single(service.getProjectInfo("")).PGUID);
+            Assert.Equal("0", TestDb.Scalar("select count(*) from S_TaskInfo"));
+            Assert.Equal("0", TestDb.Scalar("select count(*) from S_CompletePro"));
+            Assert.Equal("2", TestDb.Scalar("select group_concat(ProInfo_Id) from S_CostBudget"));
+            Assert.Equal("玉米栽培", TestDb.Scalar("select group_concat(ManualName) from p_manual"));
+        }
+
+        [Fact]
+        public void a_project_added_in_BasicInfo_is_listed_with_its_declare_type()
+        {
+            service.setHtmlUrl("0", "add");
+            BasicInfo b = new BasicInfo();
+            b.setTables();
+            System.Data.DataRow row = b.tables[0].Rows[0];
+            row["ManualName"] = "小麦";
+            row["DeclareType_Id"] = 2;
+            row["proyear"] = "2015";
+            b.saveTables();
+            ProjectService added = Assert.Single(service.getProjectInfo(" and m.ManualName like '%小麦%'"));
+            Assert.Equal("独立协作申报", added.DeclareType);
+            Assert.Equal("2015-", added.ProjectNumber);
+            Assert.Equal("0", added.SubmitState);
+            Assert.Equal(36, added.PGUID.Length);
+        }
+
+        [Fact]
+        public void an_edit_in_BasicInfo_reaches_the_tables()
+        {
+            Global.projectID = "1";
+            service.setHtmlUrl("1", "独立承担");
+            BasicInfo b = new BasicInfo();
+            b.setTables();
+            b.tables[0].Rows[0]["Gwzl"] = 4;
+            System.Data.DataTable budget = b.tables.Find(t => t.TableName == "经费预算");
+            System.Data.DataRow row = budget.NewRow();
+            row["type"] = "0";
+            row["Sbgz"] = 12.5;
+            budget.Rows.Add(row);
+            b.saveTables();
+            Assert.Equal("4", TestDb.Scalar("select Gwzl from S_ProjectInfo where auto_id=1"));
+            Assert.Equal("12.5", TestDb.Scalar("select sum(Sbgz)+sum(Cl) from S_CostBudget where ProInfo_Id=1 and type=0"));
+        }
+    }
+}
