@@ -69,7 +69,12 @@ CREATE TABLE S_CompletePro (
 CREATE TABLE S_CostAnalyze (
   auto_id INTEGER PRIMARY KEY AUTOINCREMENT,
   Cost REAL DEFAULT 0,
-  ProInfo_Id INTEGER
+  CostType TEXT,
+  costyear TEXT,
+  LyType TEXT,
+  ProInfo_Id INTEGER,
+  type TEXT,
+  UnitInfo_Id INTEGER
 );
 CREATE TABLE S_CostBudget (
   auto_id INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -81,6 +86,7 @@ CREATE TABLE S_CostBudget (
   Cl2 REAL DEFAULT 0,
   Cl3 REAL DEFAULT 0,
   Cl4 REAL DEFAULT 0,
+  costyear TEXT,
   CostType TEXT,
   Cshyjg REAL DEFAULT 0,
   Cshyjg2 REAL DEFAULT 0,
@@ -106,6 +112,7 @@ CREATE TABLE S_CostBudget (
   Lw2 REAL DEFAULT 0,
   Lw3 REAL DEFAULT 0,
   Lw4 REAL DEFAULT 0,
+  ProFbInfo_Id INTEGER,
   ProInfo_Id INTEGER,
   Qtfy REAL DEFAULT 0,
   Qtfy2 REAL DEFAULT 0,
@@ -231,6 +238,7 @@ CREATE TABLE S_REL_UnitPeople (
   auto_id INTEGER PRIMARY KEY AUTOINCREMENT,
   PeopleId INTEGER,
   ProInfo_Id INTEGER,
+  Rylb TEXT,
   unit_id INTEGER,
   WorkTime REAL DEFAULT 0,
   Zrfg TEXT

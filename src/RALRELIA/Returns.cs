@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Special.Model;
 using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 
 namespace Special
 {

@@ -1,5 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Windows.Forms;
 using ThoughtWorks.QRCode.Codec;
 
 namespace Special.Model
@@ -57,6 +60,30 @@ namespace Special.Model
         public string getHTSHtmlPath(string projectID, string fbNumber, string part)
         {
             return getTextHtmlPath() + projectID + "\\hts\\" + fbNumber + "\\" + part + ".html";
+        }
+
+        /// <summary>
+        /// 用桌面上关联的程序打开生成的文档（Global.wordPath），打不开时提示
+        /// </summary>
+        public static void openWebWord()
+        {
+            string path = Global.wordPath;
+            try
+            {
+                if (Path.DirectorySeparatorChar == '/')
+                {
+                    path = path.Replace('\\', '/');
+                    Process.Start("xdg-open", "\"" + path + "\"");
+                }
+                else
+                {
+                    Process.Start(path);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("无法打开文档：" + path + "\r\n" + ex.Message, "提示信息");
+            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Special.Properties;
 using System.Data;
 using System.IO;
 using Special.DBOperator;

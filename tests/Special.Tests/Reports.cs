@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using Special;
+using Xunit;
+
+namespace Special.Tests
+{
+    /// <summary>填好数据的课题，以及在窗口中运行生成器并读出文档</summary>
+    static class Reports
+    {
+        public static string Opened;
+
+        public static void Seed(string declareType, string submitState)
+        {
+            TestDb.Fresh();
+            TestDb.Exec(
+                "insert into S_UnitInfo (auto_id, UnitName, ZzjgDm, Telephone) values (1, '甲研究所', 'ZZ001', '010-1'), (2, '乙大学', 'ZZ002', '010-2'), (3, '丙公司', 'ZZ003', '010-3'), (4, '丁中心', 'ZZ004', '010-4')",
+                "insert into S_People (auto_id, PeopleName, Sex, Age, Specialty) values (1, '张三', '男', 45, '育种'), (2, '李四', '女', 38, '栽培'), (3, '王五', '男', 30, '植保')",
+                "insert into p_manual (auto_id, ManualName) values (1, '水稻育种')",
+                "insert into S_ProjectInfo (auto_id, PGUID, manual_id, ManualName, DeclareType_Id, ImburseMode_Id, proyear, zx, pro, keti, ketianpai, LeaderUnit_Id, Principal, UnitSum, BeginYear, BeginMonth, EndYear, EndMonth, Direction, Gwzl, KtrsGj, Trrys, SubmitState, ifComplete, UpdateDate) " +
+                "values (1, 'g1', 1, '水稻育种', " + declareType + ", 1, '2013', 'ZX', '01', '02', '03', 1, 1, 3, 2013, 1, 2014, 12, '农业方向', 2, 5, 60, '" + submitState + "', '0', '2013-05-01')",
+                "insert into S_REL_ProUnit (ProInfo_Id, UnitInfo_Id, IsLeader) values (1, 1, '1'), (1, 2, '3'), (1, 3, '3'), (1, 4, '3')",
+                "insert into K_ProFbInfo (auto_id, ProInfo_Id, LeaderUnit_Id, Principal, FbNumber, Gwzl, KtrsGj, Trrys) values (1, 1, 1, 1, '001', 1, 3, 30), (2, 1, 2, 2, '002', 1, 2, 20), (3, 1, 3, 3, '003', 0, 1, 10), (4, 1, 4, 3, '004', 0, 1, 0)",
+                "insert into S_REL_UnitPeople (ProInfo_Id, unit_id, PeopleId, Rylb, WorkTime, Zrfg) values (1, 1, 1, '1', 10, '总负责'), (1, 2, 2, '3', 8, '栽培试验'), (1, 1, 3, '4', 6, '植保')",
+                "insert into S_TaskList (auto_id, ProInfo_Id, TaskNumber, TaskName, Unit_Id, People_Id, Target, TaskYearBegin, TaskYearEnd, jfCost, type) values (1, 1, 'T1', '品种选育', 1, 1, '选出新品种', 2013, 2014, 50, '1')",
+                "insert into S_TaskInfo (TaskList_Id, TaskInfoYear, type, Khzb, Nodetime) values (1, '2013', '1', '完成杂交', '2013-12'), (1, '2013', '3', '完成杂交', '2013-12'), (1, '2013', '4', '完成杂交', '2013-12')",
+                "insert into S_CostBudget (ProInfo_Id, type, CostType, Sbgz, Sbgz2, Sbgz3, Cl, Cl2, Cl3) values (1, '0', '0', 731, 0, 0, 20, 0, 0), (1, '0', '1', 0, 0, 0, 0, 0, 0), (1, '0', '2', 0, 0, 0, 0, 0, 0)");
+            Global.projectID = "1";
+            Global.pGUID = "g1";
+            Global.declareTypeID = declareType;
+            Global.wordPath = "";
+        }
+
+        /// <summary>显示窗口，开始生成，处理消息直到文档被打开</summary>
+        public static string Make(Form form, Action start)
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "special-open");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + bin + "/opened\n");
+            Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            File.Delete(Path.Combine(bin, "opened"));
+            form.Show();
+            start();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!File.Exists(Path.Combine(bin, "opened")) && watch.Elapsed.TotalSeconds < 90)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            System.Threading.Thread.Sleep(200);
+            form.Close();
+            Opened = File.ReadAllText(Path.Combine(bin, "opened")).Trim();
+            return File.ReadAllText(Global.wordPath);
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using Special;
+using Xunit;
+
+namespace Special.Tests
+{
+    public class ReturnsTests
+    {
+        [Theory]
+        [InlineData("1", "独立承担")]
+        [InlineData("2", "独立协作承担")]
+        [InlineData("3", "联合承担总本")]
+        public void declaration_is_made_from_the_database(string declareType, string feasibilityType)
+        {
+            Reports.Seed(declareType, "1");
+            Returns f = new Returns();
+            string doc = Reports.Make(f, () =>
+            {
+                Global.feasibilityType = feasibilityType;
+                f.startProcess();
+            });
+            Assert.EndsWith("TextHtml/g1/kybg/g1.doc", Reports.Opened);
+            Assert.Contains("水稻育种", doc);
+            Assert.Contains("甲研究所", doc);
+            Assert.Contains("张三", doc);
+            Assert.Contains("品种选育", doc);
+            Assert.Contains("731", doc);
+            Assert.Contains("QRCode.png", doc);
+        }
+
+        private static System.Windows.Forms.DataGridView grid(System.Windows.Forms.Form f)
+        {
+            return System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<System.Windows.Forms.DataGridView>(f.Controls));
+        }
+
+        [Fact]
+        public void list_offers_edit_and_submit_until_submitted()
+        {
+            Reports.Seed("1", "0");
+            Returns f = new Returns();
+            f.setFeasibilityList();
+            System.Windows.Forms.DataGridView g = grid(f);
+            Assert.Equal("独立承担", g[1, 0].Value);
+            Assert.Equal("甲研究所", g[2, 0].Value);
+            Assert.Equal("编辑", g[5, 0].Value);
+            Assert.Equal("提交", g[6, 0].Value);
+            new Special.Model.FeasibilityService().updateReturnsComplete("1");
+            f.setFeasibilityList();
+            Assert.Equal("", g[5, 0].Value);
+            Assert.Equal("已提交", g[6, 0].Value);
+            Assert.Equal("打开", g[7, 0].Value);
+        }
+
+        private static string check()
+        {
+            Returns f = new Returns();
+            f.Show();
+            Global.feasibilityType = "联合承担总本";
+            string errors = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                foreach (CheckForm ck in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<CheckForm>(System.Windows.Forms.Application.OpenForms)))
+                {
+                    if (ck.Txt_Error.Text.Contains("校验完毕"))
+                    {
+                        errors = ck.Txt_Error.Text;
+                        ck.Close();
+                    }
+                }
+            };
+            timer.Start();
+            f.startCkProcess();
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (errors == null && watch.Elapsed.TotalSeconds < 30)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            timer.Stop();
+            f.Close();
+            return errors;
+        }
+
+        [Fact]
+        public void check_lists_the_rule_that_fails()
+        {
+            Reports.Seed("3", "0");
+            TestDb.Exec("insert into S_CostBudget (ProInfo_Id, type, Cl) values (1, '1', 6000)");
+            Assert.DoesNotContain("失败", check());
+            TestDb.Exec("update K_ProFbInfo set Trrys=0 where auto_id=1");
+            string errors = check();
+            Assert.Contains("1.1课题信息表—【投入人月数】校验失败！", errors);
+            Assert.DoesNotContain("【参加课题人数】校验失败", errors);
+        }
+    }
+}
