@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using IrisSkin2;
 using Special.DBOperator;
 using Special.Model;
 using System.Threading;

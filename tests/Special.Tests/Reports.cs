@@ -12,9 +12,9 @@ namespace Special.Tests
     {
         public static string Opened;
 
-        public static void Seed(string declareType, string submitState)
+        public static void Seed(string declareType, string submitState, string dir = null)
         {
-            TestDb.Fresh();
+            TestDb.Fresh(dir);
             TestDb.Exec(
                 "insert into S_UnitInfo (auto_id, UnitName, ZzjgDm, Telephone) values (1, '甲研究所', 'ZZ001', '010-1'), (2, '乙大学', 'ZZ002', '010-2'), (3, '丙公司', 'ZZ003', '010-3'), (4, '丁中心', 'ZZ004', '010-4')",
                 "insert into S_People (auto_id, PeopleName, Sex, Age, Specialty) values (1, '张三', '男', 45, '育种'), (2, '李四', '女', 38, '栽培'), (3, '王五', '男', 30, '植保')",
@@ -26,14 +26,15 @@ namespace Special.Tests
                 "insert into S_REL_UnitPeople (ProInfo_Id, unit_id, PeopleId, Rylb, WorkTime, Zrfg) values (1, 1, 1, '1', 10, '总负责'), (1, 2, 2, '3', 8, '栽培试验'), (1, 1, 3, '4', 6, '植保')",
                 "insert into S_TaskList (auto_id, ProInfo_Id, TaskNumber, TaskName, Unit_Id, People_Id, Target, TaskYearBegin, TaskYearEnd, jfCost, type) values (1, 1, 'T1', '品种选育', 1, 1, '选出新品种', 2013, 2014, 50, '1')",
                 "insert into S_TaskInfo (TaskList_Id, TaskInfoYear, type, Khzb, Nodetime) values (1, '2013', '1', '完成杂交', '2013-12'), (1, '2013', '3', '完成杂交', '2013-12'), (1, '2013', '4', '完成杂交', '2013-12')",
-                "insert into S_CostBudget (ProInfo_Id, type, CostType, Sbgz, Sbgz2, Sbgz3, Cl, Cl2, Cl3) values (1, '0', '0', 731, 0, 0, 20, 0, 0), (1, '0', '1', 0, 0, 0, 0, 0, 0), (1, '0', '2', 0, 0, 0, 0, 0, 0)");
+                "insert into S_CostBudget (ProInfo_Id, type, CostType, Sbgz, Sbgz2, Sbgz3, Cl, Cl2, Cl3) values (1, '0', '0', 731, 0, 0, 20, 0, 0), (1, '0', '1', 0, 0, 0, 0, 0, 0), (1, '0', '2', 0, 0, 0, 0, 0, 0)",
+                "insert into S_CostBudget (ProInfo_Id, ProFbInfo_Id, type, CostType, costyear, Sbgz, Cl) values (1, 1, '3', '0', '2013', 520, 10), (1, 1, '4', '0', '2013', 520, 10), (1, 1, '2', '0', '2013', 520, 10)");
             Global.projectID = "1";
             Global.pGUID = "g1";
             Global.declareTypeID = declareType;
             Global.wordPath = "";
         }
 
-        /// <summary>显示窗口，开始生成，处理消息直到文档被打开</summary>
+        /// <summary>建立窗口句柄，开始生成，处理消息直到文档被打开</summary>
         public static string Make(Form form, Action start)
         {
             string bin = Path.Combine(Path.GetTempPath(), "special-open");
@@ -42,7 +43,7 @@ namespace Special.Tests
             Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
             Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
             File.Delete(Path.Combine(bin, "opened"));
-            form.Show();
+            IntPtr handle = form.Handle;
             start();
             Stopwatch watch = Stopwatch.StartNew();
             while (!File.Exists(Path.Combine(bin, "opened")) && watch.Elapsed.TotalSeconds < 90)
@@ -51,7 +52,7 @@ namespace Special.Tests
                 System.Threading.Thread.Sleep(20);
             }
             System.Threading.Thread.Sleep(200);
-            form.Close();
+            form.Dispose();
             Opened = File.ReadAllText(Path.Combine(bin, "opened")).Trim();
             return File.ReadAllText(Global.wordPath);
         }

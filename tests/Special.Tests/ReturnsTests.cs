@@ -86,7 +86,7 @@ namespace Special.Tests
         public void check_lists_the_rule_that_fails()
         {
             Reports.Seed("3", "0");
-            TestDb.Exec("insert into S_CostBudget (ProInfo_Id, type, Cl) values (1, '1', 6000)");
+            TestDb.Exec("insert into S_CostBudget (ProInfo_Id, type, Cl) values (1, '1', 20000)");
             Assert.DoesNotContain("失败", check());
             TestDb.Exec("update K_ProFbInfo set Trrys=0 where auto_id=1");
             string errors = check();

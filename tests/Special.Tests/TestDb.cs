@@ -11,12 +11,16 @@ namespace Special.Tests
     /// <summary>每个测试一个新建的课题库（由 Special.sql 建成），Global 指向它</summary>
     static class TestDb
     {
-        public static string Fresh()
+        public static string Fresh(string dir = null)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "special-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "DataBase"));
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            File.Copy(Path.Combine(bin, "DataBase", "Special.sql"), Path.Combine(dir, "DataBase", "Special.sql"));
+            dir = dir ?? Path.Combine(Path.GetTempPath(), "special-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "DataBase"));
+            File.Delete(Path.Combine(dir, "DataBase", "Special.mdb"));
+            if (!File.Exists(Path.Combine(dir, "DataBase", "Special.sql")))
+            {
+                File.Copy(Path.Combine(bin, "DataBase", "Special.sql"), Path.Combine(dir, "DataBase", "Special.sql"));
+            }
             Global.path = bin;
             Global.conStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dir + @"\DataBase\Special.mdb;Jet OleDb:DataBase Password='x'";
             return dir;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using Special.Model;
-using Special.User;
 
 namespace Special
 {

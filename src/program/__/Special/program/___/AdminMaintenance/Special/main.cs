@@ -6,7 +6,6 @@ using System.Data;
 using Special.DBOperator;
 using Special.Model;
 using ThoughtWorks.QRCode.Codec;
-using Special.Image;
 using System.IO;
 namespace Special
 {

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Special;
+using Xunit;
+
+namespace Special.Tests
+{
+    public class MainTests
+    {
+        private static DataGridView grid(Form f)
+        {
+            return f.Controls.OfType<DataGridView>().First();
+        }
+
+        /// <summary>程序启动：Main_Load 在程序目录建库，先在那里放好课题</summary>
+        private static Main start(string declareType, string ifComplete)
+        {
+            Reports.Seed(declareType, "1", Application.StartupPath);
+            TestDb.Exec("update S_ProjectInfo set ifComplete='" + ifComplete + "'",
+                        "insert into p_manual (auto_id, ManualName) values (2, '玉米栽培')",
+                        "insert into S_ProjectInfo (auto_id, PGUID, manual_id, DeclareType_Id, proyear, zx, pro, keti, ketianpai, SubmitState, ifComplete) values (2, 'g2', 2, 2, '2014', 'ZX', '05', '06', '07', '0', '0')");
+            Main m = new Main();
+            m.Show();
+            return m;
+        }
+
+        [Fact]
+        public void start_lists_the_projects_and_search_narrows_them()
+        {
+            Main m = start("1", "2");
+            DataGridView g = grid(m);
+            Assert.Equal(2, g.RowCount);
+            Assert.Equal(new object[] { "1", "2013ZX0102-03", "水稻育种", "独立申报", "3", "查看", "编写(S)", "编写(K)", "打开(H)" },
+                         Enumerable.Range(1, 9).Select(c => g[c, 0].Value).ToArray());
+            Assert.Equal("", g[8, 1].Value);
+            Assert.Equal("", g[9, 1].Value);
+            m.Controls.Find("Txt_ktbh", true)[0].Text = "06-07";
+            ((Button)m.Controls.Find("But_PaQuery", true)[0]).PerformClick();
+            Assert.Equal("玉米栽培", g[3, 0].Value);
+            Assert.Equal(1, g.RowCount);
+            m.Controls.Find("Txt_ktbh", true)[0].Text = "";
+            m.Controls.Find("Txt_ktmc", true)[0].Text = "水稻";
+            ((Button)m.Controls.Find("But_PaQuery", true)[0]).PerformClick();
+            Assert.Equal("2013ZX0102-03", g[2, 0].Value);
+            Assert.Equal(1, g.RowCount);
+            m.Dispose();
+        }
+
+        [Fact]
+        public void delete_removes_the_ticked_projects()
+        {
+            Main m = start("1", "0");
+            DataGridView g = grid(m);
+            g[0, 1].Value = true;
+            using (Dialogs dialogs = new Dialogs())
+            {
+                ((Button)m.Controls.Find("But_PaDel", true)[0]).PerformClick();
+                Assert.Contains(dialogs.Texts, t => t.Contains("包括课题所有填写的报告"));
+            }
+            Assert.Equal(1, g.RowCount);
+            Assert.Equal("1", TestDb.Scalar("select group_concat(auto_id) from S_ProjectInfo"));
+            m.Dispose();
+        }
+
+        [Fact]
+        public void backup_copies_the_report_folder()
+        {
+            string dir = TestDb.Fresh();
+            Directory.CreateDirectory(Path.Combine(dir, "TextHtml", "g1", "kybg"));
+            File.WriteAllText(Path.Combine(dir, "TextHtml", "g1", "kybg", "g1.doc"), "申报书");
+            new FileIO().CopyDir(Path.Combine(dir, "TextHtml"), Path.Combine(dir, "backup"));
+            Assert.Equal("申报书", File.ReadAllText(Path.Combine(dir, "backup", "g1", "kybg", "g1.doc")));
+        }
+
+        [Theory]
+        [InlineData("1", "独立申报")]
+        [InlineData("2", "独立协作申报")]
+        [InlineData("3", "联合申报")]
+        public void contract_is_made_from_the_database(string declareType, string returnsType)
+        {
+            Reports.Seed(declareType, "1");
+            Main m = new Main();
+            string doc = Reports.Make(m, () =>
+            {
+                Global.returnsType = returnsType;
+                Global.feasibilityID = Global.projectID;
+                m.startProcess();
+            });
+            Assert.Contains("课题合同书", doc);
+            Assert.Contains("水稻育种", doc);
+            Assert.Contains("甲研究所", doc);
+            Assert.Contains("张三", doc);
+            Assert.Contains("品种选育", doc);
+            Assert.Contains("520", doc);
+        }
+    }
+}
