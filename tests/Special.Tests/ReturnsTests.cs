@@ -50,6 +50,22 @@ namespace Special.Tests
             Assert.Equal("打开", g[7, 0].Value);
         }
 
+        [Fact]
+        public void submit_is_refused_while_the_ratios_fail()
+        {
+            Reports.Seed("1", "0");
+            Returns f = new Returns();
+            f.setFeasibilityList();
+            TestDb.Exec("update S_ProjectInfo set DfptBL=0.5");
+            Assert.Contains("申报书地方财政资金总计应大于等于申报书中央财政资金总计乘以地方配套资金比例", FeasibilityTests.click(f, 6, 0));
+            TestDb.Exec("update S_ProjectInfo set DwzcBL=0.5", "update S_CostBudget set Sbgz2=400 where type='0' and CostType='0'");
+            Assert.Contains("申报书单位自筹资金总计应大于等于申报书中央财政资金总计乘以单位自筹资金比例", FeasibilityTests.click(f, 6, 0));
+            Assert.Equal("0", TestDb.Scalar("select SubmitState from S_ProjectInfo"));
+            TestDb.Exec("update S_CostBudget set Sbgz3=400 where type='0' and CostType='0'");
+            Assert.Contains("提交成功", FeasibilityTests.click(f, 6, 0));
+            Assert.Equal("1", TestDb.Scalar("select SubmitState from S_ProjectInfo"));
+        }
+
         private static string check()
         {
             Returns f = new Returns();

@@ -123,6 +123,7 @@ namespace Special
             {
                 return;
             }
+            Global.feasibilityType = info.FeasibilityType;
             string ifComplete = info.IfComplete == "" ? "0" : info.IfComplete;
             addRow(info, ifComplete == "0" ? "编辑" : "查看", ifComplete == "0" ? (Global.declareTypeID == "3" ? "提交总本" : "提交") : ifComplete == "1" ? "最终提交" : "");
             FeasibilityService[] fbInfos = service.getLHCDFBInfo();
