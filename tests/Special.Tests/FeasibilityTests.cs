@@ -8,7 +8,7 @@ namespace Special.Tests
 {
     public class FeasibilityTests
     {
-        private static DataGridView grid(Form f)
+        public static DataGridView grid(Form f)
         {
             return f.Controls.OfType<DataGridView>().First();
         }

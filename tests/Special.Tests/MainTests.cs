@@ -9,11 +9,6 @@ namespace Special.Tests
 {
     public class MainTests
     {
-        private static DataGridView grid(Form f)
-        {
-            return f.Controls.OfType<DataGridView>().First();
-        }
-
         /// <summary>程序启动：Main_Load 在程序目录建库，先在那里放好课题</summary>
         private static Main start(string declareType, string ifComplete)
         {
@@ -30,7 +25,7 @@ namespace Special.Tests
         public void start_lists_the_projects_and_search_narrows_them()
         {
             Main m = start("1", "2");
-            DataGridView g = grid(m);
+            DataGridView g = FeasibilityTests.grid(m);
             Assert.Equal(2, g.RowCount);
             Assert.Equal(new object[] { "1", "2013ZX0102-03", "水稻育种", "独立申报", "3", "查看", "编写(S)", "编写(K)", "打开(H)" },
                          Enumerable.Range(1, 9).Select(c => g[c, 0].Value).ToArray());
@@ -52,7 +47,7 @@ namespace Special.Tests
         public void delete_removes_the_ticked_projects()
         {
             Main m = start("1", "0");
-            DataGridView g = grid(m);
+            DataGridView g = FeasibilityTests.grid(m);
             g[0, 1].Value = true;
             using (Dialogs dialogs = new Dialogs())
             {
@@ -65,13 +60,20 @@ namespace Special.Tests
         }
 
         [Fact]
-        public void backup_copies_the_report_folder()
+        public void backup_copies_the_database_and_the_report_folder()
         {
-            string dir = TestDb.Fresh();
-            Directory.CreateDirectory(Path.Combine(dir, "TextHtml", "g1", "kybg"));
-            File.WriteAllText(Path.Combine(dir, "TextHtml", "g1", "kybg", "g1.doc"), "申报书");
-            new FileIO().CopyDir(Path.Combine(dir, "TextHtml"), Path.Combine(dir, "backup"));
-            Assert.Equal("申报书", File.ReadAllText(Path.Combine(dir, "backup", "g1", "kybg", "g1.doc")));
+            Main m = start("1", "0");
+            Directory.CreateDirectory(Global.path + "/reports/common/textarea/TextHtml/g1/kybg");
+            File.WriteAllText(Global.path + "/reports/common/textarea/TextHtml/g1/kybg/g1.doc", "申报书");
+            using (Dialogs dialogs = new Dialogs())
+            {
+                typeof(Main).GetMethod("toolStripButton1_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(m, new object[] { null, EventArgs.Empty });
+                Assert.Contains(dialogs.Texts, t => t.Contains("数据备份成功"));
+            }
+            Assert.True(File.Exists("c:/SpecialData/Special.mdb"));
+            Assert.Equal("申报书", File.ReadAllText("c:/SpecialData/TextHtml/g1/kybg/g1.doc"));
+            Directory.Delete("c:/SpecialData", true);
+            m.Dispose();
         }
 
         [Theory]

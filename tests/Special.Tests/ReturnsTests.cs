@@ -27,18 +27,13 @@ namespace Special.Tests
             Assert.Contains("QRCode.png", doc);
         }
 
-        private static System.Windows.Forms.DataGridView grid(System.Windows.Forms.Form f)
-        {
-            return System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<System.Windows.Forms.DataGridView>(f.Controls));
-        }
-
         [Fact]
         public void list_offers_edit_and_submit_until_submitted()
         {
             Reports.Seed("1", "0");
             Returns f = new Returns();
             f.setFeasibilityList();
-            System.Windows.Forms.DataGridView g = grid(f);
+            System.Windows.Forms.DataGridView g = FeasibilityTests.grid(f);
             Assert.Equal("独立承担", g[1, 0].Value);
             Assert.Equal("甲研究所", g[2, 0].Value);
             Assert.Equal("编辑", g[5, 0].Value);

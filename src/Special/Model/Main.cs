@@ -309,7 +309,7 @@ namespace Special
         {
             try
             {
-                Process.Start(Global.path + "\\使用手册\\");
+                WordService.openPath(Global.path + "\\使用手册\\");
             }
             catch (Exception)
             {

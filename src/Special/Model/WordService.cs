@@ -63,26 +63,32 @@ namespace Special.Model
         }
 
         /// <summary>
+        /// 用桌面上关联的程序打开文件或文件夹
+        /// </summary>
+        public static void openPath(string path)
+        {
+            if (Path.DirectorySeparatorChar == '/')
+            {
+                Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            }
+            else
+            {
+                Process.Start(path);
+            }
+        }
+
+        /// <summary>
         /// 用桌面上关联的程序打开生成的文档（Global.wordPath），打不开时提示
         /// </summary>
         public static void openWebWord()
         {
-            string path = Global.wordPath;
             try
             {
-                if (Path.DirectorySeparatorChar == '/')
-                {
-                    path = path.Replace('\\', '/');
-                    Process.Start("xdg-open", "\"" + path + "\"");
-                }
-                else
-                {
-                    Process.Start(path);
-                }
+                openPath(Global.wordPath);
             }
             catch (Exception ex)
             {
-                MessageBox.Show("无法打开文档：" + path + "\r\n" + ex.Message, "提示信息");
+                MessageBox.Show("无法打开文档：" + Global.wordPath + "\r\n" + ex.Message, "提示信息");
             }
         }
     }
