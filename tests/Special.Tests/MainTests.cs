@@ -67,13 +67,41 @@ namespace Special.Tests
             File.WriteAllText(Global.path + "/reports/common/textarea/TextHtml/g1/kybg/g1.doc", "申报书");
             using (Dialogs dialogs = new Dialogs())
             {
-                typeof(Main).GetMethod("toolStripButton1_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(m, new object[] { null, EventArgs.Empty });
+                invoke(m, "toolStripButton1_Click");
                 Assert.Contains(dialogs.Texts, t => t.Contains("数据备份成功"));
             }
             Assert.True(File.Exists("c:/SpecialData/Special.mdb"));
             Assert.Equal("申报书", File.ReadAllText("c:/SpecialData/TextHtml/g1/kybg/g1.doc"));
             Directory.Delete("c:/SpecialData", true);
             m.Dispose();
+        }
+
+        private static void invoke(Main m, string handler)
+        {
+            typeof(Main).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(m, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void manual_folder_is_opened()
+        {
+            Main m = start("1", "0");
+            string opened = Reports.FakeOpen();
+            invoke(m, "Tools_PaUpdate_Click");
+            System.Threading.Thread.Sleep(500);
+            Assert.EndsWith("/使用手册/", File.ReadAllText(opened).Trim());
+            m.Dispose();
+        }
+
+        [Fact]
+        public void closing_asks_for_confirmation()
+        {
+            Main m = start("1", "0");
+            using (Dialogs dialogs = new Dialogs())
+            {
+                m.Close();
+                Assert.Contains(dialogs.Texts, t => t.Contains("您确认要退出系统吗？"));
+            }
+            Assert.True(m.IsDisposed);
         }
 
         [Theory]

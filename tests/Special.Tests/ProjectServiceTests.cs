@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using Special;
 using Special.Model;
 using Xunit;
@@ -66,6 +69,20 @@ namespace Special.Tests
             Assert.Equal("2015-", added.ProjectNumber);
             Assert.Equal("0", added.SubmitState);
             Assert.Equal(36, added.PGUID.Length);
+        }
+
+        [Fact]
+        public void a_project_is_seen_read_only()
+        {
+            Global.projectID = "2";
+            service.setHtmlUrl("0", "see");
+            BasicInfo b = new BasicInfo();
+            b.Show();
+            Assert.Equal("2014", b.tables[0].Rows[0]["proyear"]);
+            List<DataGridView> grids = b.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => (DataGridView)p.Controls[0]).ToList();
+            Assert.Equal(16, grids.Count);
+            Assert.All(grids, g => Assert.True(g.ReadOnly));
+            b.Dispose();
         }
 
         [Fact]

@@ -34,8 +34,8 @@ namespace Special.Tests
             Global.wordPath = "";
         }
 
-        /// <summary>建立窗口句柄，开始生成，处理消息直到文档被打开</summary>
-        public static string Make(Form form, Action start)
+        /// <summary>桌面的打开程序（xdg-open）换成记下所开路径的脚本，返回记录文件</summary>
+        public static string FakeOpen()
         {
             string bin = Path.Combine(Path.GetTempPath(), "special-open");
             Directory.CreateDirectory(bin);
@@ -43,17 +43,24 @@ namespace Special.Tests
             Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
             Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
             File.Delete(Path.Combine(bin, "opened"));
+            return Path.Combine(bin, "opened");
+        }
+
+        /// <summary>建立窗口句柄，开始生成，处理消息直到文档被打开</summary>
+        public static string Make(Form form, Action start)
+        {
+            string opened = FakeOpen();
             IntPtr handle = form.Handle;
             start();
             Stopwatch watch = Stopwatch.StartNew();
-            while (!File.Exists(Path.Combine(bin, "opened")) && watch.Elapsed.TotalSeconds < 90)
+            while (!File.Exists(opened) && watch.Elapsed.TotalSeconds < 90)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
             System.Threading.Thread.Sleep(200);
             form.Dispose();
-            Opened = File.ReadAllText(Path.Combine(bin, "opened")).Trim();
+            Opened = File.ReadAllText(opened).Trim();
             return File.ReadAllText(Global.wordPath);
         }
     }
