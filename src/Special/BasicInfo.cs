@@ -64,6 +64,10 @@ namespace Special
             {
                 addTable("课题信息", "S_ProjectInfo", "where 1=0", null);
                 tables[0].Rows.Add(tables[0].NewRow());
+                foreach (string name in new string[] { "auto_id", "PGUID", "manual_id", "SubmitState", "ifComplete", "UpdateDate" })
+                {
+                    tables[0].Columns[name].ColumnMapping = MappingType.Hidden;
+                }
             }
             else
             {
