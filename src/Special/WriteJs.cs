@@ -3,7 +3,7 @@ using System.IO;
 namespace Special
 {
     /// <summary>
-    /// 为报告页面写出程序目录的脚本，并建好报告文件夹
+    /// 建好报告文件夹（报告正文与生成的文档存放处）
     /// </summary>
     class WriteJs
     {
@@ -14,7 +14,6 @@ namespace Special
             {
                 Directory.CreateDirectory(dir);
             }
-            File.WriteAllText(Global.path + "\\reports\\common\\path.js", "var path = \"" + Global.path.Replace("\\", "\\\\") + "\";\r\n");
         }
     }
 }

@@ -5,10 +5,6 @@ namespace Sunisoft.IrisSkin
 {
     public class SkinEngine : Component
     {
-        public SkinEngine()
-        {
-        }
-
         public SkinEngine(IContainer container)
         {
             container.Add(this);

@@ -65,11 +65,6 @@ namespace Microsoft.Office.Interop.Word
         private readonly Document doc;
         internal Bookmarks(Document doc) { this.doc = doc; }
 
-        public bool Exists(string Name)
-        {
-            return doc.Html.Descendants("a").Any(a => (string)a.Attribute("name") == Name);
-        }
-
         public Bookmark get_Item(ref object Index)
         {
             string name = Convert.ToString(Index);
@@ -92,7 +87,6 @@ namespace Microsoft.Office.Interop.Word
 
         public string Text
         {
-            get { return Element.Value; }
             set
             {
                 Element.RemoveNodes();
@@ -150,15 +144,14 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly XElement img;
         internal InlineShape(XElement img) { this.img = img; }
-        public float Width { get { return (float)img.Attribute("width"); } set { img.SetAttributeValue("width", value); } }
-        public float Height { get { return (float)img.Attribute("height"); } set { img.SetAttributeValue("height", value); } }
+        public float Width { set { img.SetAttributeValue("width", value); } }
+        public float Height { set { img.SetAttributeValue("height", value); } }
     }
 
     public class Tables
     {
         private readonly Document doc;
         internal Tables(Document doc) { this.doc = doc; }
-        public int Count { get { return doc.Html.Descendants("table").Count(); } }
 
         public Table this[int Index]
         {
@@ -195,7 +188,6 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly Table table;
         internal Rows(Table table) { this.table = table; }
-        public int Count { get { return table.RowList.Count; } }
 
         public Row Add(ref object BeforeRow)
         {

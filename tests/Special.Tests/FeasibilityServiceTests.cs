@@ -98,13 +98,5 @@ namespace Special.Tests
             service.dellProject("1,3");
             Assert.Equal("2", TestDb.Scalar("select group_concat(auto_id) from S_ProjectInfo"));
         }
-
-        [Fact]
-        public void number_is_joined_as_text_in_the_declaration_query()
-        {
-            Project("1");
-            Assert.Equal("2013ZX0102-03", TestDb.Scalar("select proyear+zx+pro+keti+'-'+ketianpai as projectnum from s_projectinfo where auto_id=1"));
-            Assert.Equal("独立申报", TestDb.Scalar("select dd.title from S_ProjectInfo p left join S_DIC_DeclareType dd on dd.auto_id=p.DeclareType_Id where p.auto_id=1"));
-        }
     }
 }

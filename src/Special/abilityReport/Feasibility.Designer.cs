@@ -126,8 +126,8 @@ namespace Special
             Global.feasibilityType = info.FeasibilityType;
             string ifComplete = info.IfComplete == "" ? "0" : info.IfComplete;
             addRow(info, ifComplete == "0" ? "编辑" : "查看", ifComplete == "0" ? (Global.declareTypeID == "3" ? "提交总本" : "提交") : ifComplete == "1" ? "最终提交" : "");
-            FeasibilityService[] fbInfos = service.getLHCDFBInfo();
-            if (Global.declareTypeID == "3" && ifComplete != "0" && fbInfos != null)
+            FeasibilityService[] fbInfos = Global.declareTypeID == "3" && ifComplete != "0" ? service.getLHCDFBInfo() : null;
+            if (fbInfos != null)
             {
                 foreach (FeasibilityService fb in fbInfos)
                 {
