@@ -105,10 +105,10 @@ namespace Special.Tests
         }
 
         [Theory]
-        [InlineData("1", "独立申报")]
-        [InlineData("2", "独立协作申报")]
-        [InlineData("3", "联合申报")]
-        public void contract_is_made_from_the_database(string declareType, string returnsType)
+        [InlineData("1", "独立申报", "■独立 □独立协作 □联合")]
+        [InlineData("2", "独立协作申报", "□独立 ■独立协作 □联合")]
+        [InlineData("3", "联合申报", "□独立 □独立协作 ■联合")]
+        public void contract_is_made_from_the_database(string declareType, string returnsType, string bearForm)
         {
             Reports.Seed(declareType, "1");
             Main m = new Main();
@@ -124,6 +124,7 @@ namespace Special.Tests
             Assert.Contains("张三", doc);
             Assert.Contains("品种选育", doc);
             Assert.Contains("520", doc);
+            Assert.Contains(bearForm, doc);
         }
     }
 }

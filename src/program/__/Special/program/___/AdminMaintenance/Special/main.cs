@@ -131,7 +131,7 @@ namespace Special
 							leaderUnit_id = myTable.Rows[0]["LeaderUnit_Id"].ToString();
 							wordObject.InsertValue("ktmc11", myTable.Rows[0]["ManualName"].ToString());
 							wordObject.InsertValue("ktbh11", myTable.Rows[0]["ManualNumber"].ToString());
-							wordObject.InsertValue("DeclareType", feassibilityService.getCheckValue(Global.declareType, "联合"));
+							wordObject.InsertValue("DeclareType", feassibilityService.getCheckValue(Global.declareType, "独立协作"));
 							wordObject.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(myTable.Rows[0]["UnitSum"].ToString()) + 1));
 							wordObject.InsertValue("ktmj11", "■");
 
