@@ -87,19 +87,22 @@ namespace Special.Tests
         }
 
         [Theory]
-        [InlineData("1", 0, "可研报告（独立承担）", "甲研究所")]
-        [InlineData("2", 0, "可研报告（独立协作承担）", "甲研究所")]
-        [InlineData("3", 0, "可研报告（联合承担总本）", "甲研究所")]
-        [InlineData("3", 2, "可研报告（联合承担分本）", "乙大学")]
-        public void report_is_made_for_each_type(string declareType, int rowIndex, string title, string unit)
+        [InlineData("1", 0, "可研报告（独立承担）", "甲研究所", "620,0,0,0,620", "630,0,0,0,630")]
+        [InlineData("2", 0, "可研报告（独立协作承担）", "甲研究所", "520,0,0,0,520", "530,0,0,0,530")]
+        [InlineData("3", 0, "可研报告（联合承担总本）", "甲研究所", "820,0,0,5,825", "830,0,0,5,835")]
+        [InlineData("3", 2, "可研报告（联合承担分本）", "乙大学", "300,0,0,5,305", "300,0,0,5,305")]
+        public void report_is_made_for_each_type(string declareType, int rowIndex, string title, string unit, string equipment, string total)
         {
             Feasibility f = open(declareType, "1");
+            TestDb.Exec("insert into S_CostBudget (ProInfo_Id, ProFbInfo_Id, type, Sbgz, Sbgz4) values (1, 2, '2', 300, 5), (1, 1, '3', 100, 0)");
             string doc = Reports.Make(f, () => click(f, 7, rowIndex));
             Assert.Contains(title, doc);
             Assert.Contains("<a name=\"ManualName\">水稻育种</a>", doc);
             Assert.Contains("<a name=\"ktbh11\">2013ZX0102-03</a>", doc);
             Assert.Contains(unit, doc);
             Assert.Contains("QRCode.png", doc);
+            Assert.Contains("<td>设备购置费</td><td>" + equipment.Replace(",", "</td><td>") + "</td>", doc);
+            Assert.Contains("<td>合计</td><td>" + total.Replace(",", "</td><td>") + "</td>", doc);
         }
     }
 }

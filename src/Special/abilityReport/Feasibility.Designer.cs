@@ -231,6 +231,37 @@ namespace Special
                         }
                     }
                 }
+                //经费预算：可研阶段的预算（独立申报 3，独立协作申报 4，联合申报 2），分本只计本分本；列为中央财政、地方财政、单位自筹、其他
+                string[] items = { "Sbgz", "Szgz", "Zpsy", "Cl", "Cshyjg", "Rldl", "Lc", "Hy", "Gjhz", "Cb", "Lw", "Zjzx", "Qtfy", "jjfy" };
+                sql = "select ";
+                foreach (string item in items)
+                {
+                    sql = sql + "sum(" + item + "),sum(" + item + "2),sum(" + item + "3),sum(" + item + "4),";
+                }
+                sql = sql.TrimEnd(',') + " from S_CostBudget where ProInfo_Id=" + Convert.ToInt64(Global.projectID) + " and type='" + (Global.declareTypeID == "1" ? "3" : Global.declareTypeID == "2" ? "4" : "2") + "'";
+                if (templatePath == Global.KYBGFBtemplatePath)
+                {
+                    sql = sql + " and ProFbInfo_Id=" + Convert.ToInt64(Global.feasibilityID);
+                }
+                dt = db.DbExecuteDataTable(sql);
+                double[] total = new double[5];
+                for (int i = 0; i < items.Length; i++)
+                {
+                    double sum = 0;
+                    for (int j = 0; j < 4; j++)
+                    {
+                        double value = Convert.ToDouble(word.isNull(dt.Rows[0][i * 4 + j].ToString()));
+                        word.InsertCell(1, i + 2, j + 2, value.ToString());
+                        sum += value;
+                        total[j] += value;
+                    }
+                    word.InsertCell(1, i + 2, 6, sum.ToString());
+                    total[4] += sum;
+                }
+                for (int j = 0; j < 5; j++)
+                {
+                    word.InsertCell(1, items.Length + 2, j + 2, total[j].ToString());
+                }
                 db.DbConnectionClose();
             }
             catch (Exception err)
