@@ -17,6 +17,7 @@ namespace Special
 
         private TabControl Tab_Tables;
         private Button But_OK;
+        private Button But_Add;
         private Button But_Cancel;
         internal List<DataTable> tables = new List<DataTable>();
         private Dictionary<DataTable, string> keyFields = new Dictionary<DataTable, string>();
@@ -27,9 +28,15 @@ namespace Special
             this.Tab_Tables = new TabControl();
             this.But_OK = new Button();
             this.But_Cancel = new Button();
+            this.But_Add = new Button();
             this.Tab_Tables.Location = new Point(8, 8);
             this.Tab_Tables.Size = new Size(784, 500);
             this.Tab_Tables.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.Tab_Tables.SelectedIndexChanged += new EventHandler(this.Tab_Tables_SelectedIndexChanged);
+            this.But_Add.Text = "新增";
+            this.But_Add.Location = new Point(8, 516);
+            this.But_Add.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.But_Add.Click += new EventHandler(this.But_Add_Click);
             this.But_OK.Text = "确定";
             this.But_OK.Location = new Point(616, 516);
             this.But_OK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -42,6 +49,7 @@ namespace Special
             this.Controls.Add(this.Tab_Tables);
             this.Controls.Add(this.But_OK);
             this.Controls.Add(this.But_Cancel);
+            this.Controls.Add(this.But_Add);
             this.CancelButton = this.But_Cancel;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Load += new EventHandler(this.BasicInfo_Load);
@@ -59,6 +67,7 @@ namespace Special
         {
             string id = Convert.ToString(Convert.ToInt64("0" + Global.projectID));
             string mode = Global.url.Substring(Global.url.IndexOf(':') + 1);
+            bool readOnly = mode == "see";
             tables.Clear();
             if (mode == "add")
             {
@@ -91,6 +100,10 @@ namespace Special
                 addTable("鉴定信息", "K_ResponsibleInfo", "where ProInfo_Id=" + id, "ProInfo_Id");
                 addTable("声明", "S_Announce", "where ProInfo_Id=" + id, "ProInfo_Id");
                 addTable("分本", "K_ProFbInfo", "where ProInfo_Id=" + id, "ProInfo_Id");
+                //报告提交后只能查看：分本在最终提交后，其他报告在提交（总本）后
+                DataRow[] project = tables.Find(t => tableNames[t] == "S_ProjectInfo").Select();
+                string ifComplete = project.Length > 0 ? Convert.ToString(project[0]["ifComplete"]) : "";
+                readOnly = readOnly || (mode == "联合承担分本" ? ifComplete == "2" : ifComplete == "1" || ifComplete == "2");
             }
             Tab_Tables.TabPages.Clear();
             foreach (DataTable dt in tables)
@@ -99,13 +112,32 @@ namespace Special
                 DataGridView grid = new DataGridView();
                 grid.Dock = DockStyle.Fill;
                 grid.DataSource = dt;
-                grid.ReadOnly = mode == "see";
-                grid.AllowUserToAddRows = mode != "see" && mode != "add";
-                grid.AllowUserToDeleteRows = mode != "see" && mode != "add";
+                grid.ReadOnly = readOnly;
+                grid.AllowUserToAddRows = false; //Mono 的表格在新行上结束编辑时丢掉所输入的行，新行由“新增”加入
+                grid.AllowUserToDeleteRows = !readOnly && mode != "add";
                 page.Controls.Add(grid);
                 Tab_Tables.TabPages.Add(page);
             }
-            But_OK.Visible = mode != "see";
+            But_OK.Visible = !readOnly;
+            But_Add.Visible = !readOnly && mode != "add";
+            Tab_Tables_SelectedIndexChanged(null, null);
+        }
+
+        /// <summary>
+        /// 课题信息、分本信息各只有一条记录，不能新增
+        /// </summary>
+        private void Tab_Tables_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            But_Add.Enabled = Tab_Tables.SelectedTab != null && Tab_Tables.SelectedTab.Text != "课题信息" && Tab_Tables.SelectedTab.Text != "分本信息";
+        }
+
+        private void But_Add_Click(object sender, EventArgs e)
+        {
+            DataTable dt = tables[Tab_Tables.SelectedIndex];
+            dt.Rows.Add(dt.NewRow());
+            DataGridView grid = (DataGridView)Tab_Tables.SelectedTab.Controls[0];
+            grid.CurrentCell = grid[0, grid.RowCount - 1];
+            grid.Focus();
         }
 
         private void addTable(string title, string table, string where, string keyField)
@@ -129,6 +161,13 @@ namespace Special
         private void But_OK_Click(object sender, EventArgs e)
         {
             this.Validate();
+            //Mono 不实现 Validate：结束各表格正在编辑的单元格和当前行
+            foreach (TabPage page in Tab_Tables.TabPages)
+            {
+                DataGridView grid = (DataGridView)page.Controls[0];
+                grid.EndEdit();
+                grid.BindingContext[grid.DataSource].EndCurrentEdit();
+            }
             saveTables();
             isFlush = true;
             this.Close();

@@ -71,36 +71,63 @@ namespace Special.Tests
             Assert.Equal(36, added.PGUID.Length);
         }
 
-        [Fact]
-        public void a_project_is_seen_read_only()
+        [Theory]
+        [InlineData("0:see", "0", true)]
+        [InlineData("1:独立承担", "1", true)]
+        [InlineData("1:联合承担分本", "1", false)]
+        [InlineData("1:联合承担分本", "2", true)]
+        public void a_project_is_seen_and_a_submitted_report_kept_read_only(string url, string ifComplete, bool readOnly)
         {
+            TestDb.Exec("update S_ProjectInfo set ifComplete='" + ifComplete + "' where auto_id=2");
             Global.projectID = "2";
-            service.setHtmlUrl("0", "see");
+            Global.url = url;
             BasicInfo b = new BasicInfo();
             b.Show();
-            Assert.Equal("2014", b.tables[0].Rows[0]["proyear"]);
-            List<DataGridView> grids = b.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => (DataGridView)p.Controls[0]).ToList();
-            Assert.Equal(16, grids.Count);
-            Assert.All(grids, g => Assert.True(g.ReadOnly));
+            Assert.Equal("2014", b.tables.Find(t => t.TableName == "课题信息").Rows[0]["proyear"]);
+            TabControl tabs = b.Controls.OfType<TabControl>().Single();
+            Assert.All(tabs.TabPages.Cast<TabPage>(), p => Assert.Equal(readOnly, ((DataGridView)p.Controls[0]).ReadOnly));
+            Assert.Equal(!readOnly, button(b, "确定").Visible);
             b.Dispose();
         }
 
-        [Fact]
-        public void an_edit_in_BasicInfo_reaches_the_tables()
+        private static Button button(BasicInfo b, string text)
         {
+            return b.Controls.OfType<Button>().Single(x => x.Text == text);
+        }
+
+        /// <summary>选中表格所在的页，在单元格中输入（不离开单元格）</summary>
+        private static DataGridView type(BasicInfo b, string tab, string column, int row, string text)
+        {
+            TabControl tabs = b.Controls.OfType<TabControl>().Single();
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == tab);
+            DataGridView g = (DataGridView)tabs.SelectedTab.Controls[0];
+            if (row == g.RowCount)
+            {
+                button(b, "新增").PerformClick();
+            }
+            g.CurrentCell = g[column, row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            return g;
+        }
+
+        [Fact]
+        public void edits_and_new_rows_in_the_grids_reach_the_tables()
+        {
+            TestDb.Exec("insert into S_CostBudget (ProInfo_Id, type, Sbgz) values (1, '0', 10)");
             Global.projectID = "1";
             service.setHtmlUrl("1", "独立承担");
             BasicInfo b = new BasicInfo();
-            b.setTables();
-            b.tables[0].Rows[0]["Gwzl"] = 4;
-            System.Data.DataTable budget = b.tables.Find(t => t.TableName == "经费预算");
-            System.Data.DataRow row = budget.NewRow();
-            row["type"] = "0";
-            row["Sbgz"] = 12.5;
-            budget.Rows.Add(row);
-            b.saveTables();
+            b.Show();
+            Assert.False(type(b, "课题信息", "Gwzl", 0, "4").AllowUserToAddRows);
+            Assert.False(button(b, "新增").Enabled);
+            type(b, "经费预算", "Sbgz", 0, "20");
+            type(b, "经费预算", "Cl", 1, "12.5");
+            button(b, "确定").PerformClick();
             Assert.Equal("4", TestDb.Scalar("select Gwzl from S_ProjectInfo where auto_id=1"));
-            Assert.Equal("12.5", TestDb.Scalar("select sum(Sbgz)+sum(Cl) from S_CostBudget where ProInfo_Id=1 and type=0"));
+            Assert.Equal("20", TestDb.Scalar("select Sbgz from S_CostBudget where ProInfo_Id=1 and Cl=0"));
+            Assert.Equal("12.5", TestDb.Scalar("select Cl from S_CostBudget where ProInfo_Id=1 and Sbgz=0"));
+            Assert.Equal("2", TestDb.Scalar("select count(*) from S_ProjectInfo"));
         }
     }
 }
