@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using Special.Model;
 
@@ -22,6 +24,24 @@ namespace Special
         internal List<DataTable> tables = new List<DataTable>();
         private Dictionary<DataTable, string> keyFields = new Dictionary<DataTable, string>();
         private Dictionary<DataTable, string> tableNames = new Dictionary<DataTable, string>();
+
+        //生成器插入的各节正文（原程序由报告页面写出）：类别、节、标题
+        private static readonly string[,] sections = {
+            { "kybg", "1", "课题简介" }, { "kybg", "2", "本课题需要解决的关键性科学难题、社会问题、科技问题" },
+            { "kybg", "3", "必要性分析" }, { "kybg", "4", "必要性分析" }, { "kybg", "5", "目标和任务" },
+            { "kybg", "6", "研究内容" }, { "kybg", "7", "目标和任务" }, { "kybg", "8s", "课题研究技术路线" },
+            { "kybg", "8", "课题研究技术路线" }, { "kybg", "8-1s", "课题关键技术创新之处" }, { "kybg", "8-1", "课题关键技术创新之处" },
+            { "kybg", "9", "技术方案" }, { "kybg", "10", "预期成果" }, { "kybg", "11", "预期成果" },
+            { "kybg", "12", "预期研究成果" }, { "kybg", "12-1", "预期研究成果" }, { "kybg", "13", "预期的社会效益的相关参考指标" },
+            { "kybg", "14", "基础条件和优势" }, { "kybg", "15", "与本课题有关的国内外进展情况" }, { "kybg", "15-2", "基础条件和优势" },
+            { "kybg", "15-3", "本课题的研究目标，课题经费和研究期限的依据及合理性分析" }, { "kybg", "15-4", "基础条件和优势" },
+            { "kybg", "16", "课题组织管理方式简述" }, { "kybg", "16-2", "组织管理方式" }, { "kybg", "19", "研究基础和工作条件的文字说明" },
+            { "kybg", "19-2", "预算说明" }, { "kybg", "20", "sc8" }, { "kybg", "21", "附件" }, { "kybg", "22", "附件" },
+            { "kybg", "23", "附件" }, { "kybg", "24", "附件" }, { "kybg", "25", "附件" }, { "kybg", "26", "附件" }, { "kybg", "28", "附件" },
+            { "supply", "2", "修订说明" }, { "supply", "5", "修订说明" }, { "supply", "6", "修订说明" }, { "supply", "7", "修订说明" },
+            { "supply", "8", "修订说明" }, { "supply", "8-1", "修订说明" }, { "supply", "13", "修订说明" }, { "supply", "14", "修订说明" },
+            { "supply", "15", "修订说明" }, { "supply", "15-2", "修订说明" }, { "supply", "21", "修订说明" },
+            { "hts", "8", "课题研究技术路线" }, { "hts", "8-1", "课题关键技术创新之处" } };
 
         public BasicInfo()
         {
@@ -100,6 +120,7 @@ namespace Special
                 addTable("鉴定信息", "K_ResponsibleInfo", "where ProInfo_Id=" + id, "ProInfo_Id");
                 addTable("声明", "S_Announce", "where ProInfo_Id=" + id, "ProInfo_Id");
                 addTable("分本", "K_ProFbInfo", "where ProInfo_Id=" + id, "ProInfo_Id");
+                addTexts();
                 //报告提交后只能查看：分本在最终提交后，其他报告在提交（总本）后
                 DataRow[] project = tables.Find(t => tableNames[t] == "S_ProjectInfo").Select();
                 string ifComplete = project.Length > 0 ? Convert.ToString(project[0]["ifComplete"]) : "";
@@ -114,8 +135,28 @@ namespace Special
                 grid.DataSource = dt;
                 grid.ReadOnly = readOnly;
                 grid.AllowUserToAddRows = false; //Mono 的表格在新行上结束编辑时丢掉所输入的行，新行由“新增”加入
-                grid.AllowUserToDeleteRows = !readOnly && mode != "add";
+                grid.AllowUserToDeleteRows = !readOnly && mode != "add" && tableNames[dt] != null;
                 page.Controls.Add(grid);
+                if (tableNames[dt] == null)
+                {
+                    TextBox text = new TextBox();
+                    text.Multiline = true;
+                    text.ScrollBars = ScrollBars.Vertical;
+                    text.Dock = DockStyle.Bottom;
+                    text.Height = 240;
+                    text.ReadOnly = readOnly;
+                    page.Controls.Add(text);
+                    //表格当前行的正文（Mono 的数据绑定不把文本框的改动写回）
+                    grid.CurrentCellChanged += delegate { text.Text = grid.CurrentRow == null ? "" : ((DataRowView)grid.CurrentRow.DataBoundItem)["正文"].ToString(); };
+                    text.TextChanged += delegate
+                    {
+                        DataRow row = grid.CurrentRow == null ? null : ((DataRowView)grid.CurrentRow.DataBoundItem).Row;
+                        if (row != null && row["正文"].ToString() != text.Text)
+                        {
+                            row["正文"] = text.Text;
+                        }
+                    };
+                }
                 Tab_Tables.TabPages.Add(page);
             }
             But_OK.Visible = !readOnly;
@@ -128,7 +169,7 @@ namespace Special
         /// </summary>
         private void Tab_Tables_SelectedIndexChanged(object sender, EventArgs e)
         {
-            But_Add.Enabled = Tab_Tables.SelectedTab != null && Tab_Tables.SelectedTab.Text != "课题信息" && Tab_Tables.SelectedTab.Text != "分本信息";
+            But_Add.Enabled = Tab_Tables.SelectedTab != null && Tab_Tables.SelectedTab.Text != "课题信息" && Tab_Tables.SelectedTab.Text != "分本信息" && Tab_Tables.SelectedTab.Text != "正文";
         }
 
         private void But_Add_Click(object sender, EventArgs e)
@@ -158,6 +199,80 @@ namespace Special
             tables.Add(dt);
         }
 
+        private string getSectionPath(string kind, string part)
+        {
+            WordService ws = new WordService();
+            if (kind == "supply")
+            {
+                return ws.getSupplyHtmlPath(Global.projectID, "0", part);
+            }
+            return kind == "hts" ? ws.getHTSHtmlPath(Global.projectID, "0", part) : ws.getKYBGHtmlPath(Global.projectID, "0", part);
+        }
+
+        /// <summary>
+        /// 正文：各节 HTML 文件的文字，每段一行
+        /// </summary>
+        private void addTexts()
+        {
+            DataTable dt = new DataTable("正文");
+            foreach (string name in new string[] { "类别", "节", "标题", "正文" })
+            {
+                dt.Columns.Add(name).ReadOnly = name != "正文";
+            }
+            for (int i = 0; i < sections.GetLength(0); i++)
+            {
+                string path = getSectionPath(sections[i, 0], sections[i, 1]);
+                string text = "";
+                if (File.Exists(path))
+                {
+                    text = File.ReadAllText(path);
+                    int start = text.IndexOf("<body", StringComparison.OrdinalIgnoreCase);
+                    int end = text.LastIndexOf("</body", StringComparison.OrdinalIgnoreCase);
+                    if (start >= 0 && end > start)
+                    {
+                        start = text.IndexOf('>', start) + 1;
+                        text = text.Substring(start, end - start);
+                    }
+                    text = text.Replace("\r", "").Replace("\n", "").Replace("</p>", "\r\n").Replace("<br />", "\r\n").Replace("<br>", "\r\n");
+                    text = WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(text, "<[^>]*>", "")).TrimEnd();
+                }
+                dt.Rows.Add(sections[i, 0], sections[i, 1], sections[i, 2], text);
+            }
+            dt.AcceptChanges();
+            keyFields[dt] = null;
+            tableNames[dt] = null;
+            tables.Add(dt);
+        }
+
+        /// <summary>
+        /// 写出改过的各节：有文字的写成 HTML（每行一段），清空的删除其文件
+        /// </summary>
+        private void saveTexts(DataTable dt)
+        {
+            foreach (DataRow row in dt.Rows)
+            {
+                if (row.RowState != DataRowState.Modified)
+                {
+                    continue;
+                }
+                string path = getSectionPath(row["类别"].ToString(), row["节"].ToString());
+                string text = row["正文"].ToString().Trim();
+                if (text == "")
+                {
+                    File.Delete(path);
+                    continue;
+                }
+                Directory.CreateDirectory(path.Substring(0, path.LastIndexOf('\\')));
+                string html = "<html><head><meta charset=\"utf-8\" /></head><body>";
+                foreach (string line in text.Replace("\r\n", "\n").Split('\n'))
+                {
+                    html += "<p>" + line.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</p>";
+                }
+                File.WriteAllText(path, html + "</body></html>", System.Text.Encoding.UTF8);
+            }
+            dt.AcceptChanges();
+        }
+
         private void But_OK_Click(object sender, EventArgs e)
         {
             this.Validate();
@@ -184,6 +299,11 @@ namespace Special
             foreach (DataTable dt in tables)
             {
                 table = tableNames[dt];
+                if (table == null)
+                {
+                    saveTexts(dt);
+                    continue;
+                }
                 if (Global.url.EndsWith(":add"))
                 {
                     DataRow row = dt.Rows[0];

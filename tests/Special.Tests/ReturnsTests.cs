@@ -104,5 +104,41 @@ namespace Special.Tests
             Assert.Contains("1.1课题信息表—【投入人月数】校验失败！", errors);
             Assert.DoesNotContain("【参加课题人数】校验失败", errors);
         }
+
+        /// <summary>在 BasicInfo 的“正文”页选中一节，输入文字后按确定</summary>
+        private static void write(string kind, string part, string text)
+        {
+            BasicInfo b = new BasicInfo();
+            b.Show();
+            System.Windows.Forms.TabControl tabs = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<System.Windows.Forms.TabControl>(b.Controls));
+            tabs.SelectedTab = tabs.TabPages[tabs.TabPages.Count - 1];
+            Assert.Equal("正文", tabs.SelectedTab.Text);
+            System.Windows.Forms.DataGridView g = (System.Windows.Forms.DataGridView)tabs.SelectedTab.Controls[0];
+            int row = System.Linq.Enumerable.First(System.Linq.Enumerable.Range(0, g.RowCount), i => (string)g[0, i].Value == kind && (string)g[1, i].Value == part);
+            g.CurrentCell = g[2, row];
+            tabs.SelectedTab.Controls[1].Text = text;
+            System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<System.Windows.Forms.Button>(b.Controls), x => x.Text == "确定").PerformClick();
+        }
+
+        [Fact]
+        public void section_text_entered_in_BasicInfo_reaches_the_declaration_and_the_contract()
+        {
+            Reports.Seed("1", "0");
+            if (System.IO.Directory.Exists(Global.path + "/reports/common/textarea/TextHtml/1"))
+            {
+                System.IO.Directory.Delete(Global.path + "/reports/common/textarea/TextHtml/1", true);
+            }
+            Global.url = "1:独立承担";
+            write("kybg", "1", "培育抗病水稻。\n第二段 <a&b>");
+            write("supply", "2", "补充了难题分析。");
+            Returns f = new Returns();
+            string doc = Reports.Make(f, () => { Global.feasibilityType = "独立承担"; f.startProcess(); });
+            Assert.Contains("<a name=\"ktjj12\"><p>培育抗病水稻。</p><p>第二段 &lt;a&amp;b&gt;</p></a>", doc);
+            Main m = new Main();
+            doc = Reports.Make(m, () => { Global.returnsType = "独立申报"; m.startProcess(); });
+            Assert.Contains("<p>修订说明：</p><p>补充了难题分析。</p>", doc);
+            write("kybg", "1", "");
+            Assert.False(System.IO.File.Exists(new Special.Model.WordService().getKYBGHtmlPath("1", "0", "1")));
+        }
     }
 }
