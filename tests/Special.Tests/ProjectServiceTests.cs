@@ -90,17 +90,23 @@ namespace Special.Tests
             b.Dispose();
         }
 
-        private static Button button(BasicInfo b, string text)
+        internal static Button button(BasicInfo b, string text)
         {
             return b.Controls.OfType<Button>().Single(x => x.Text == text);
+        }
+
+        /// <summary>选中 BasicInfo 的一页</summary>
+        internal static TabPage page(BasicInfo b, string tab)
+        {
+            TabControl tabs = b.Controls.OfType<TabControl>().Single();
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == tab);
+            return tabs.SelectedTab;
         }
 
         /// <summary>选中表格所在的页，在单元格中输入（不离开单元格）</summary>
         private static DataGridView type(BasicInfo b, string tab, string column, int row, string text)
         {
-            TabControl tabs = b.Controls.OfType<TabControl>().Single();
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == tab);
-            DataGridView g = (DataGridView)tabs.SelectedTab.Controls[0];
+            DataGridView g = (DataGridView)page(b, tab).Controls[0];
             if (row == g.RowCount)
             {
                 button(b, "新增").PerformClick();

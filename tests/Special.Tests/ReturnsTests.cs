@@ -110,14 +110,12 @@ namespace Special.Tests
         {
             BasicInfo b = new BasicInfo();
             b.Show();
-            System.Windows.Forms.TabControl tabs = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<System.Windows.Forms.TabControl>(b.Controls));
-            tabs.SelectedTab = tabs.TabPages[tabs.TabPages.Count - 1];
-            Assert.Equal("正文", tabs.SelectedTab.Text);
-            System.Windows.Forms.DataGridView g = (System.Windows.Forms.DataGridView)tabs.SelectedTab.Controls[0];
+            System.Windows.Forms.TabPage texts = ProjectServiceTests.page(b, "正文");
+            System.Windows.Forms.DataGridView g = (System.Windows.Forms.DataGridView)texts.Controls[0];
             int row = System.Linq.Enumerable.First(System.Linq.Enumerable.Range(0, g.RowCount), i => (string)g[0, i].Value == kind && (string)g[1, i].Value == part);
             g.CurrentCell = g[2, row];
-            tabs.SelectedTab.Controls[1].Text = text;
-            System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<System.Windows.Forms.Button>(b.Controls), x => x.Text == "确定").PerformClick();
+            texts.Controls[1].Text = text;
+            ProjectServiceTests.button(b, "确定").PerformClick();
         }
 
         [Fact]
