@@ -175,7 +175,12 @@ namespace Special
         private void But_Add_Click(object sender, EventArgs e)
         {
             DataTable dt = tables[Tab_Tables.SelectedIndex];
-            dt.Rows.Add(dt.NewRow());
+            DataRow row = dt.NewRow();
+            if (tableNames[dt] == "S_CostBudget" && Global.url.EndsWith(":联合承担分本"))
+            {
+                row["ProFbInfo_Id"] = Convert.ToInt64("0" + Global.feasibilityID); //分本的经费预算属于本分本
+            }
+            dt.Rows.Add(row);
             DataGridView grid = (DataGridView)Tab_Tables.SelectedTab.Controls[0];
             grid.CurrentCell = grid[0, grid.RowCount - 1];
             grid.Focus();

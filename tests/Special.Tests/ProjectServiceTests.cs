@@ -120,11 +120,15 @@ namespace Special.Tests
         [Fact]
         public void edits_and_new_rows_in_the_grids_reach_the_tables()
         {
-            TestDb.Exec("insert into S_CostBudget (ProInfo_Id, type, Sbgz) values (1, '0', 10)");
+            TestDb.Exec("insert into S_CostBudget (ProInfo_Id, type, Sbgz) values (1, '0', 10)",
+                        "insert into K_ProFbInfo (auto_id, ProInfo_Id, FbNumber) values (7, 1, 1)");
             Global.projectID = "1";
-            service.setHtmlUrl("1", "独立承担");
+            Global.feasibilityID = "7";
+            service.setHtmlUrl("1", "联合承担分本");
             BasicInfo b = new BasicInfo();
             b.Show();
+            Assert.False(type(b, "分本信息", "FbNumber", 0, "1").AllowUserToAddRows);
+            Assert.False(button(b, "新增").Enabled);
             Assert.False(type(b, "课题信息", "Gwzl", 0, "4").AllowUserToAddRows);
             Assert.False(button(b, "新增").Enabled);
             type(b, "经费预算", "Sbgz", 0, "20");
@@ -132,7 +136,7 @@ namespace Special.Tests
             button(b, "确定").PerformClick();
             Assert.Equal("4", TestDb.Scalar("select Gwzl from S_ProjectInfo where auto_id=1"));
             Assert.Equal("20", TestDb.Scalar("select Sbgz from S_CostBudget where ProInfo_Id=1 and Cl=0"));
-            Assert.Equal("12.5", TestDb.Scalar("select Cl from S_CostBudget where ProInfo_Id=1 and Sbgz=0"));
+            Assert.Equal("12.5", TestDb.Scalar("select Cl from S_CostBudget where ProInfo_Id=1 and Sbgz=0 and ProFbInfo_Id=7"));
             Assert.Equal("2", TestDb.Scalar("select count(*) from S_ProjectInfo"));
         }
     }
