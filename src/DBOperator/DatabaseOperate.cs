@@ -36,8 +36,17 @@ namespace Special.DBOperator
             conn.Open();
             if (isNew)
             {
-                SqliteCommand cmd = new SqliteCommand(File.ReadAllText(Path.Combine(Path.GetDirectoryName(dbPath), "Special.sql")), conn);
-                cmd.ExecuteNonQuery();
+                try
+                {
+                    SqliteCommand cmd = new SqliteCommand(File.ReadAllText(Path.Combine(Path.GetDirectoryName(dbPath), "Special.sql")), conn);
+                    cmd.ExecuteNonQuery();
+                }
+                catch
+                {
+                    conn.Close();
+                    File.Delete(dbPath);
+                    throw;
+                }
             }
         }
 
