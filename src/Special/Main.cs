@@ -144,7 +144,7 @@ namespace Special
 
 
                         word.InsertValue("DeclareType", fsm.getCheckValue(Global.declareType, "独立"));
-                        word.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(dt1.Rows[0]["UnitSum"].ToString()) + 1));
+                        word.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(word.isNull(dt1.Rows[0]["UnitSum"].ToString())) + 1));
                         word.InsertValue("ktmj11", "■");
                         string time1;
                         time1 = "";
@@ -1959,7 +1959,7 @@ namespace Special
                     double df15_31 = 0;
                     double df15_41 = 0;
                     double df15_51 = 0;
-                    if (year2 - year1 == 2)
+                    if (year2 - year1 == 3)
                     {
                         word.InsertValue("ndjf714", Convert.ToString(year2));
                         word.InsertValue("fktbh714", manualCedit);
