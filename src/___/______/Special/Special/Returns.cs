@@ -112,23 +112,29 @@ namespace Special
 
                         mywordUtil.InsertValue("DeclareType", feaser.getCheckValue(Global.declareType, "独立"));
 
-                        mywordUtil.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(dt.Rows[0]["UnitSum"].ToString()) + 1));
+                        mywordUtil.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["UnitSum"].ToString())) + 1));
                         mywordUtil.InsertValue("ktmj11", "■");
                         string c1 = "";
                         bsgm = Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["BeginYear"].ToString()));
                         sxnx = Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["EndYear"].ToString()));
                         c1 = Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["BeginMonth"].ToString())));
+                        int ys = sxnx - bsgm;
+                        if (Convert.ToInt32(c1) < 0)
+                        {
+                            c1 = Convert.ToString(Convert.ToInt32(c1) + 12);
+                            ys--;
+                        }
                         if (c1 == "0")
                         {
-                            c1 = Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["BeginYear"].ToString())));
+                            c1 = Convert.ToString(ys);
                         }
                         else if (c1 == "5" || c1 == "6")
                         {
-                            c1 = Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["BeginYear"].ToString()))) + ".5";
+                            c1 = Convert.ToString(ys) + ".5";
                         }
                         else if (c1 == "11")
                         {
-                            c1 = Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["BeginYear"].ToString())) + 1);
+                            c1 = Convert.ToString(ys + 1);
                         }
 
                         mywordUtil.InsertValue("ktssqx11", c1);
