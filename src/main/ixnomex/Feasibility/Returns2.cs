@@ -142,28 +142,33 @@ namespace Special
                         wordUtil.InsertValue("ktbh11", dt.Rows[0]["ManualNumber"].ToString());
 
                         wordUtil.InsertValue("DeclareType", sc.getCheckValue(Global.declareType, "独立协作"));
-                        wordUtil.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(dt.Rows[0]["UnitSum"].ToString()) + 1));
+                        wordUtil.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["UnitSum"].ToString())) + 1));
                         wordUtil.InsertValue("ktmj11", "■");
 
                         string ndfw = "";
                         cjjzq = Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["BeginYear"].ToString()));
                         cjjzz = Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["EndYear"].ToString()));
-                        ndfw = Convert.ToString(Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["EndMonth"].ToString()))
-                            - Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["BeginMonth"].ToString())));
+                        int ndy = Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["EndYear"].ToString()))
+                                    - Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["BeginYear"].ToString()));
+                        int ndm = Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["EndMonth"].ToString()))
+                            - Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["BeginMonth"].ToString()));
+                        if (ndm < 0)
+                        {
+                            ndm = ndm + 12;
+                            ndy = ndy - 1;
+                        }
+                        ndfw = Convert.ToString(ndm);
                         if (ndfw == "0")
                         {
-                            ndfw = Convert.ToString(Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["EndYear"].ToString()))
-                                    - Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["BeginYear"].ToString())));
+                            ndfw = Convert.ToString(ndy);
                         }
                         else if (ndfw == "5" || ndfw == "6")
                         {
-                            ndfw = Convert.ToString(Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["EndYear"].ToString()))
-                                    - Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["BeginYear"].ToString()))) + ".5";
+                            ndfw = Convert.ToString(ndy) + ".5";
                         }
                         else if (ndfw == "11")
                         {
-                            ndfw = Convert.ToString(Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["EndYear"].ToString()))
-                                    - Convert.ToInt32(wordUtil.isNull(dt.Rows[0]["BeginYear"].ToString())) + 1);
+                            ndfw = Convert.ToString(ndy + 1);
                         }
                         wordUtil.InsertValue("ktssqx11", ndfw);
                         wordUtil.InsertValue("qssjn11", dt.Rows[0]["BeginYear"].ToString());
@@ -388,11 +393,12 @@ namespace Special
                                 {
                                     dwmc1 = dt2.Rows[i]["unitname"].ToString();
                                     wordUtil.InsertCell(rowindex, r + i + 3, 2, dt2.Rows[i]["Yjnr"].ToString());
-                                    int tby = Convert.ToInt32(dt2.Rows[i]["TaskYearBegin"].ToString());
-                                    int tbq = Convert.ToInt32(dt2.Rows[i]["TaskQuarterBegin"].ToString());
-                                    int tey = Convert.ToInt32(dt2.Rows[i]["TaskYearEnd"].ToString());
-                                    int teq = Convert.ToInt32(dt2.Rows[i]["TaskQuarterEnd"].ToString());
-                                    if (tby == tey)
+                                    int tby, tbq, tey, teq;
+                                    bool hasPeriod = int.TryParse(dt2.Rows[i]["TaskYearBegin"].ToString(), out tby)
+                                        & int.TryParse(dt2.Rows[i]["TaskQuarterBegin"].ToString(), out tbq)
+                                        & int.TryParse(dt2.Rows[i]["TaskYearEnd"].ToString(), out tey)
+                                        & int.TryParse(dt2.Rows[i]["TaskQuarterEnd"].ToString(), out teq);
+                                    if (hasPeriod && tby == tey)
                                     {
                                         for (int m = 0; m < teq - tbq + 1; m++)
                                         {
@@ -400,7 +406,7 @@ namespace Special
                                         }
 
                                     }
-                                    else if (tey > tby)
+                                    else if (hasPeriod && tey > tby)
                                     {
 
                                         for (int m = 0; m < 4 - tbq + 1; m++)
