@@ -132,7 +132,7 @@ namespace Special
 							wordObject.InsertValue("ktmc11", myTable.Rows[0]["ManualName"].ToString());
 							wordObject.InsertValue("ktbh11", myTable.Rows[0]["ManualNumber"].ToString());
 							wordObject.InsertValue("DeclareType", feassibilityService.getCheckValue(Global.declareType, "独立协作"));
-							wordObject.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(myTable.Rows[0]["UnitSum"].ToString()) + 1));
+							wordObject.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(wordObject.isNull(myTable.Rows[0]["UnitSum"].ToString())) + 1));
 							wordObject.InsertValue("ktmj11", "■");
 
 							//research time
