@@ -152,17 +152,23 @@ namespace Special
                         year1 = Convert.ToInt32(word.isNull(dt1.Rows[0]["BeginYear"].ToString()));
                         year2 = Convert.ToInt32(word.isNull(dt1.Rows[0]["EndYear"].ToString()));
                         time1 = Convert.ToString(Convert.ToInt32(word.isNull(dt1.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(word.isNull(dt1.Rows[0]["BeginMonth"].ToString())));
+                        int ys = year2 - year1;
+                        if (Convert.ToInt32(time1) < 0)
+                        {
+                            time1 = Convert.ToString(Convert.ToInt32(time1) + 12);
+                            ys--;
+                        }
                         if (time1 == "0")
                         {
-                            time1 = Convert.ToString(Convert.ToInt32(word.isNull(dt1.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(word.isNull(dt1.Rows[0]["BeginYear"].ToString())));
+                            time1 = Convert.ToString(ys);
                         }
                         else if (time1 == "5" || time1 == "6")
                         {
-                            time1 = Convert.ToString(Convert.ToInt32(word.isNull(dt1.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(word.isNull(dt1.Rows[0]["BeginYear"].ToString()))) + ".5";
+                            time1 = Convert.ToString(ys) + ".5";
                         }
                         else if (time1 == "11")
                         {
-                            time1 = Convert.ToString(Convert.ToInt32(word.isNull(dt1.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(word.isNull(dt1.Rows[0]["BeginYear"].ToString())) + 1);
+                            time1 = Convert.ToString(ys + 1);
                         }
 
                         

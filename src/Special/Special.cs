@@ -91,7 +91,7 @@ namespace Special
                         wordutil.InsertValue("ktbh11", dt.Rows[0]["ManualNumber"].ToString());
                         wordutil.InsertValue("DeclareType", feasibilityservice.getCheckValue(Global.declareType, "联合"));
 
-                        wordutil.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(dt.Rows[0]["UnitSum"].ToString()) + 1));
+                        wordutil.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(wordutil.isNull(dt.Rows[0]["UnitSum"].ToString())) + 1));
                         wordutil.InsertValue("ktmj11", "■");
 
                         //1.3课题年度
@@ -99,21 +99,27 @@ namespace Special
                         ssyear = Convert.ToInt32(wordutil.isNull(dt.Rows[0]["BeginYear"].ToString()));
                         jsyear = Convert.ToInt32(wordutil.isNull(dt.Rows[0]["EndYear"].ToString()));
                         sj = Convert.ToString(Convert.ToInt32(wordutil.isNull(dt.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(wordutil.isNull(dt.Rows[0]["BeginMonth"].ToString())));
+                        int ys = jsyear - ssyear;
+                        if (Convert.ToInt32(sj) < 0)
+                        {
+                            sj = Convert.ToString(Convert.ToInt32(sj) + 12);
+                            ys--;
+                        }
                         if (sj == "0")
                         {
-                            sj = Convert.ToString(Convert.ToInt32(wordutil.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(wordutil.isNull(dt.Rows[0]["BeginYear"].ToString())));
+                            sj = Convert.ToString(ys);
                         }
                         else
                         {
                             if (sj == "5" || sj == "6")
                             {
-                                sj = Convert.ToString(Convert.ToInt32(wordutil.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(wordutil.isNull(dt.Rows[0]["BeginYear"].ToString()))) + ".5";
+                                sj = Convert.ToString(ys) + ".5";
                             }
                             else
                             {
                                 if (sj == "11")
                                 {
-                                    sj = Convert.ToString(Convert.ToInt32(wordutil.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(wordutil.isNull(dt.Rows[0]["BeginYear"].ToString())) + 1);
+                                    sj = Convert.ToString(ys + 1);
                                 }
                             }
 

@@ -113,24 +113,30 @@ namespace Special
                         sbsWord.InsertValue("ktmc11", dt.Rows[0]["ManualName"].ToString());
                         sbsWord.InsertValue("ktbh11", dt.Rows[0]["ManualNumber"].ToString());
                         sbsWord.InsertValue("DeclareType", feasibilityService.getCheckValue(Global.declareType, "联合"));
-                        sbsWord.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(dt.Rows[0]["UnitSum"].ToString()) + 1));
+                        sbsWord.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["UnitSum"].ToString())) + 1));
                         sbsWord.InsertValue("ktmj11", "■");
                         string ktssqx11 = "";
                         begin = Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["BeginYear"].ToString()));
                         end = Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["EndYear"].ToString()));
                         ktssqx11 = Convert.ToString(Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["BeginMonth"].ToString())));
+                        int ys = end - begin;
+                        if (Convert.ToInt32(ktssqx11) < 0)
+                        {
+                            ktssqx11 = Convert.ToString(Convert.ToInt32(ktssqx11) + 12);
+                            ys--;
+                        }
                         //序列化课题实施期限
                         if (ktssqx11 == "0")
                         {
-                            ktssqx11 = Convert.ToString(Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["BeginYear"].ToString())));
+                            ktssqx11 = Convert.ToString(ys);
                         }
                         else if (ktssqx11 == "5" || ktssqx11 == "6")
                         {
-                            ktssqx11 = Convert.ToString(Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["BeginYear"].ToString()))) + ".5";
+                            ktssqx11 = Convert.ToString(ys) + ".5";
                         }
                         else if (ktssqx11 == "11")
                         {
-                            ktssqx11 = Convert.ToString(Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["EndYear"].ToString())) - Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["BeginYear"].ToString())) + 1);
+                            ktssqx11 = Convert.ToString(ys + 1);
                         }
                         sbsWord.InsertValue("ktssqx11", ktssqx11);
                         sbsWord.InsertValue("qssjn11", dt.Rows[0]["BeginYear"].ToString());
@@ -335,18 +341,19 @@ namespace Special
                                 {
                                     unitname1 = dt1.Rows[i]["unitname"].ToString();
                                     sbsWord.InsertCell(submitYear, (c + i) + 3, 2, dt1.Rows[i]["Yjnr"].ToString());
-                                    int TaskYearBegin = Convert.ToInt32(dt1.Rows[i]["TaskYearBegin"].ToString());
-                                    int TaskQuarterBegin = Convert.ToInt32(dt1.Rows[i]["TaskQuarterBegin"].ToString());
-                                    int TaskYearEnd = Convert.ToInt32(dt1.Rows[i]["TaskYearEnd"].ToString());
-                                    int TaskQuarterEnd = Convert.ToInt32(dt1.Rows[i]["TaskQuarterEnd"].ToString());
-                                    if (TaskYearBegin == TaskYearEnd)
+                                    int TaskYearBegin, TaskQuarterBegin, TaskYearEnd, TaskQuarterEnd;
+                                    bool hasPeriod = int.TryParse(dt1.Rows[i]["TaskYearBegin"].ToString(), out TaskYearBegin)
+                                        & int.TryParse(dt1.Rows[i]["TaskQuarterBegin"].ToString(), out TaskQuarterBegin)
+                                        & int.TryParse(dt1.Rows[i]["TaskYearEnd"].ToString(), out TaskYearEnd)
+                                        & int.TryParse(dt1.Rows[i]["TaskQuarterEnd"].ToString(), out TaskQuarterEnd);
+                                    if (hasPeriod && TaskYearBegin == TaskYearEnd)
                                     {
                                         for (int k = 0; k < (TaskQuarterEnd - TaskQuarterBegin + 1); k++)
                                         {
                                             sbsWord.InsertCell(submitYear, (c + i) + 3, k + 3 + (TaskYearBegin - begin) * 4 + (TaskQuarterBegin - 1), "●");
                                         }
                                     }
-                                    else if (TaskYearEnd > TaskYearBegin)
+                                    else if (hasPeriod && TaskYearEnd > TaskYearBegin)
                                     {
                                         for (int k = 0; k < (4 - TaskQuarterBegin + 1); k++)
                                         {

@@ -334,18 +334,19 @@ namespace Special
                         {
                             unitname = dt.Rows[i]["unitname"].ToString();
                             mywordUtil.InsertCell(i7, i + 3, 2, dt.Rows[i]["Yjnr"].ToString());
-                            int year1 = Convert.ToInt32(dt.Rows[i]["TaskYearBegin"].ToString());
-                            int quater1 = Convert.ToInt32(dt.Rows[i]["TaskQuarterBegin"].ToString());
-                            int year2 = Convert.ToInt32(dt.Rows[i]["TaskYearEnd"].ToString());
-                            int quater2 = Convert.ToInt32(dt.Rows[i]["TaskQuarterEnd"].ToString());
-                            if(year1==year2)
+                            int year1, quater1, year2, quater2;
+                            bool hasPeriod = int.TryParse(dt.Rows[i]["TaskYearBegin"].ToString(), out year1)
+                                & int.TryParse(dt.Rows[i]["TaskQuarterBegin"].ToString(), out quater1)
+                                & int.TryParse(dt.Rows[i]["TaskYearEnd"].ToString(), out year2)
+                                & int.TryParse(dt.Rows[i]["TaskQuarterEnd"].ToString(), out quater2);
+                            if(hasPeriod && year1==year2)
                             {
                                 for(int j=0;j<quater2-quater1+1;j++)
                                 {
                                     mywordUtil.InsertCell(i7, sign1 + i+3, j + 3 + (year1 - bsgm) * 4 + (quater1 - 1), "●");
                                 }
                             }
-                            else if(year2>year1)
+                            else if(hasPeriod && year2>year1)
                             {
                                      for(int j=0;j<4-quater1+1;j++)
                                      {
