@@ -18,7 +18,7 @@ namespace Special.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     Texts.Add(box.Text + " " + box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
-                    box.DialogResult = DialogResult.OK;
+                    box.BeginInvoke(new MethodInvoker(() => box.DialogResult = DialogResult.OK));
                 }
             };
             timer.Start();

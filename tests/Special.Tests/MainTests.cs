@@ -126,5 +126,26 @@ namespace Special.Tests
             Assert.Contains("520", doc);
             Assert.Contains(bearForm, doc);
         }
+
+        [Theory]
+        [InlineData("1", "独立申报")]
+        [InlineData("2", "独立协作申报")]
+        [InlineData("3", "联合申报")]
+        public void contract_of_a_four_year_project_from_mid_year_with_blank_counts_is_made_whole(string declareType, string returnsType)
+        {
+            Reports.Seed(declareType, "1");
+            TestDb.Exec("update S_ProjectInfo set UnitSum=null, BeginMonth=7, EndYear=2016, EndMonth=6");
+            Main m = new Main();
+            string doc = Reports.Make(m, () =>
+            {
+                Global.returnsType = returnsType;
+                Global.feasibilityID = Global.projectID;
+                m.startProcess();
+            });
+            Assert.Contains("<a name=\"cjdwsl11\">1</a>", doc);
+            Assert.Contains("<a name=\"ktssqx11\">3</a>", doc);
+            Assert.Contains("<a name=\"ndjf714\">2016</a>", doc);
+            Assert.Contains("520", doc);
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Special;
 using Xunit;
@@ -46,18 +47,32 @@ namespace Special.Tests
             return Path.Combine(bin, "opened");
         }
 
-        /// <summary>建立窗口句柄，开始生成，处理消息直到文档被打开</summary>
+        /// <summary>建立窗口句柄，开始生成，处理消息直到文档被打开；出错时回答消息框，文档打开后关掉停在半途的进度窗口</summary>
         public static string Make(Form form, Action start)
         {
             string opened = FakeOpen();
             IntPtr handle = form.Handle;
-            start();
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!File.Exists(opened) && watch.Elapsed.TotalSeconds < 90)
+            Timer closer = new Timer();
+            closer.Interval = 100;
+            closer.Tick += (s, e) =>
             {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                if (File.Exists(opened))
+                {
+                    Application.OpenForms.OfType<ProcessForm>().ToList().ForEach(p => p.Close());
+                }
+            };
+            closer.Start();
+            using (new Dialogs())
+            {
+                start();
+                Stopwatch watch = Stopwatch.StartNew();
+                while (!File.Exists(opened) && watch.Elapsed.TotalSeconds < 90)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
             }
+            closer.Stop();
             System.Threading.Thread.Sleep(200);
             form.Dispose();
             Opened = File.ReadAllText(opened).Trim();

@@ -27,6 +27,27 @@ namespace Special.Tests
             Assert.Contains("QRCode.png", doc);
         }
 
+        [Theory]
+        [InlineData("1", "独立承担", "3")]
+        [InlineData("2", "独立协作承担", "4")]
+        [InlineData("3", "联合承担总本", "1")]
+        public void declaration_of_a_project_from_mid_year_with_blank_counts_is_made_whole(string declareType, string feasibilityType, string taskType)
+        {
+            Reports.Seed(declareType, "1");
+            TestDb.Exec("update S_ProjectInfo set UnitSum=null, BeginMonth=7, EndYear=2015, EndMonth=6",
+                        "insert into S_TaskList (ProInfo_Id, TaskNumber, TaskName, Unit_Id, TaskYearBegin, type) values (1, 'T2', '田间试验', 1, null, '" + taskType + "')");
+            Returns f = new Returns();
+            string doc = Reports.Make(f, () =>
+            {
+                Global.feasibilityType = feasibilityType;
+                f.startProcess();
+            });
+            Assert.Contains("<a name=\"cjdwsl11\">1</a>", doc);
+            Assert.Contains("<a name=\"ktssqx11\">2</a>", doc);
+            Assert.Contains("田间试验", doc);
+            Assert.Contains("731", doc);
+        }
+
         [Fact]
         public void list_offers_edit_and_submit_until_submitted()
         {
