@@ -140,23 +140,23 @@ namespace Special
 							startYear1 = Convert.ToInt32(wordObject.isNull(myTable.Rows[0]["BeginYear"].ToString()));
 							endYear1 = Convert.ToInt32(wordObject.isNull(myTable.Rows[0]["EndYear"].ToString()));
 							researchTime = Convert.ToString(Convert.ToInt32(wordObject.isNull(myTable.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(wordObject.isNull(myTable.Rows[0]["BeginMonth"].ToString())));
-							int ys = endYear1 - startYear1;
+							int years = endYear1 - startYear1;
 							if (Convert.ToInt32(researchTime) < 0)
 							{
 								researchTime = Convert.ToString(Convert.ToInt32(researchTime) + 12);
-								ys--;
+								years--;
 							}
 							if (researchTime == "0")
 							{
-								researchTime = Convert.ToString(ys);
+								researchTime = Convert.ToString(years);
 							}
 							else if (researchTime == "5" || researchTime == "6")
 							{
-								researchTime = Convert.ToString(ys) + ".5";
+								researchTime = Convert.ToString(years) + ".5";
 							}
 							else if (researchTime == "11")
 							{
-								researchTime = Convert.ToString(ys + 1);
+								researchTime = Convert.ToString(years + 1);
 							}
 							wordObject.InsertValue("ktssqx11", researchTime);
 							wordObject.InsertValue("qssjn11", myTable.Rows[0]["BeginYear"].ToString());

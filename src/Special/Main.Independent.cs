@@ -152,23 +152,23 @@ namespace Special
                         year1 = Convert.ToInt32(word.isNull(dt1.Rows[0]["BeginYear"].ToString()));
                         year2 = Convert.ToInt32(word.isNull(dt1.Rows[0]["EndYear"].ToString()));
                         time1 = Convert.ToString(Convert.ToInt32(word.isNull(dt1.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(word.isNull(dt1.Rows[0]["BeginMonth"].ToString())));
-                        int ys = year2 - year1;
+                        int years = year2 - year1;
                         if (Convert.ToInt32(time1) < 0)
                         {
                             time1 = Convert.ToString(Convert.ToInt32(time1) + 12);
-                            ys--;
+                            years--;
                         }
                         if (time1 == "0")
                         {
-                            time1 = Convert.ToString(ys);
+                            time1 = Convert.ToString(years);
                         }
                         else if (time1 == "5" || time1 == "6")
                         {
-                            time1 = Convert.ToString(ys) + ".5";
+                            time1 = Convert.ToString(years) + ".5";
                         }
                         else if (time1 == "11")
                         {
-                            time1 = Convert.ToString(ys + 1);
+                            time1 = Convert.ToString(years + 1);
                         }
 
                         

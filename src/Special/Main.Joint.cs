@@ -99,27 +99,27 @@ namespace Special
                         ssyear = Convert.ToInt32(wordutil.isNull(dt.Rows[0]["BeginYear"].ToString()));
                         jsyear = Convert.ToInt32(wordutil.isNull(dt.Rows[0]["EndYear"].ToString()));
                         sj = Convert.ToString(Convert.ToInt32(wordutil.isNull(dt.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(wordutil.isNull(dt.Rows[0]["BeginMonth"].ToString())));
-                        int ys = jsyear - ssyear;
+                        int years = jsyear - ssyear;
                         if (Convert.ToInt32(sj) < 0)
                         {
                             sj = Convert.ToString(Convert.ToInt32(sj) + 12);
-                            ys--;
+                            years--;
                         }
                         if (sj == "0")
                         {
-                            sj = Convert.ToString(ys);
+                            sj = Convert.ToString(years);
                         }
                         else
                         {
                             if (sj == "5" || sj == "6")
                             {
-                                sj = Convert.ToString(ys) + ".5";
+                                sj = Convert.ToString(years) + ".5";
                             }
                             else
                             {
                                 if (sj == "11")
                                 {
-                                    sj = Convert.ToString(ys + 1);
+                                    sj = Convert.ToString(years + 1);
                                 }
                             }
 
