@@ -32,8 +32,8 @@ namespace Special
                 DatabaseOperate dbo = link.getConnection();
                 DataTable dt = null;
                 DataTable dt1 = null;
-                string c1 = "□";
-                string c2 = "□";
+                string sql = "□";
+                string unitSql = "□";
                 //申报书简介
                 WordUtil sbsWord = new WordUtil();
                 bool isSave = true;
@@ -87,8 +87,8 @@ namespace Special
                     int end = 2015;
                     string proNumber = "";
                     string proName = "";
-                    c1 = "select f.Direction,f.ManualName, f.proyear+f.zx+f.pro+f.keti+'-'+f.ketianpai as ManualNumber ,f.LeaderUnit_Id,u.UnitName,sp.PeopleName as ktzz,f.UnitSum,f.BeginYear,f.BeginMonth,f.EndYear,f.EndMonth, dd.title as DeclareType,f.Ktjd1,f.Ktjd2,f.Qsjd1,f.Qsjd2,di.title as ImburseMode,f.Hdlx,f.Cxlx,f.Yqlx,f.Gwzl,f.Gnzl,f.Others,f.Yqjszbzd,f.Cxylh,f.KtrsGj,f.KtrsZj,f.KtrsCj,f.KtrsOthers1,f.KtrsBs,f.KtrsSs,f.KtrsXs,f.KtrsOthers2,f.Trrys,f.Zyynr,f.dfptbl,f.dwzcbl,f.qtbl from (((s_ProjectInfo f left join s_unitinfo u on u.auto_id=f.LeaderUnit_Id)  left join s_people sp on f.Principal=sp.auto_id ) left join S_DIC_DeclareType dd on dd.auto_id=f.DeclareType_Id) left join S_DIC_ImburseMode di on di.auto_id=f.ImburseMode_Id  where f.auto_id =" + Global.projectID;
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select f.Direction,f.ManualName, f.proyear+f.zx+f.pro+f.keti+'-'+f.ketianpai as ManualNumber ,f.LeaderUnit_Id,u.UnitName,sp.PeopleName as ktzz,f.UnitSum,f.BeginYear,f.BeginMonth,f.EndYear,f.EndMonth, dd.title as DeclareType,f.Ktjd1,f.Ktjd2,f.Qsjd1,f.Qsjd2,di.title as ImburseMode,f.Hdlx,f.Cxlx,f.Yqlx,f.Gwzl,f.Gnzl,f.Others,f.Yqjszbzd,f.Cxylh,f.KtrsGj,f.KtrsZj,f.KtrsCj,f.KtrsOthers1,f.KtrsBs,f.KtrsSs,f.KtrsXs,f.KtrsOthers2,f.Trrys,f.Zyynr,f.dfptbl,f.dwzcbl,f.qtbl from (((s_ProjectInfo f left join s_unitinfo u on u.auto_id=f.LeaderUnit_Id)  left join s_people sp on f.Principal=sp.auto_id ) left join S_DIC_DeclareType dd on dd.auto_id=f.DeclareType_Id) left join S_DIC_ImburseMode di on di.auto_id=f.ImburseMode_Id  where f.auto_id =" + Global.projectID;
+                    dt = dbo.DbExecuteDataTable(sql);
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         sbsWord.InsertValue("Direction", dt.Rows[0]["Direction"].ToString());
@@ -119,24 +119,24 @@ namespace Special
                         begin = Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["BeginYear"].ToString()));
                         end = Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["EndYear"].ToString()));
                         ktssqx11 = Convert.ToString(Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(sbsWord.isNull(dt.Rows[0]["BeginMonth"].ToString())));
-                        int ys = end - begin;
+                        int years = end - begin;
                         if (Convert.ToInt32(ktssqx11) < 0)
                         {
                             ktssqx11 = Convert.ToString(Convert.ToInt32(ktssqx11) + 12);
-                            ys--;
+                            years--;
                         }
                         //序列化课题实施期限
                         if (ktssqx11 == "0")
                         {
-                            ktssqx11 = Convert.ToString(ys);
+                            ktssqx11 = Convert.ToString(years);
                         }
                         else if (ktssqx11 == "5" || ktssqx11 == "6")
                         {
-                            ktssqx11 = Convert.ToString(ys) + ".5";
+                            ktssqx11 = Convert.ToString(years) + ".5";
                         }
                         else if (ktssqx11 == "11")
                         {
-                            ktssqx11 = Convert.ToString(ys + 1);
+                            ktssqx11 = Convert.ToString(years + 1);
                         }
                         sbsWord.InsertValue("ktssqx11", ktssqx11);
                         sbsWord.InsertValue("qssjn11", dt.Rows[0]["BeginYear"].ToString());
@@ -176,8 +176,8 @@ namespace Special
                     }
                     dt.Dispose();
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 2, "10%" });
-                    c1 = "select f.unitname as dwmc12,f.ZzjgDm,f.SzAddress,da.title as szdq12,f.ZGBMName as sjzgbm12,f.Postalcode,f.Telephone,f.Clsj,f.Czhm,f.Khyh,f.Khmc,f.Tszh,f.UnitXz,f.Dm1,f.Dm2,f.IsGwy,f.Is211,jp.PeopleName as frxm12,jp.Sex as frxb12,jp.Degree as frzgxw12,jp.Birthday as frcsrq12,jp.Position1 as frzc12,jp.Specialty as frcszy12,jp.MobileTelephone as fryddh12,jp.Phone as frgddh12,jp.Email as frdzxx12,jp.Fax as frczhm12,jp.Zjhm as frzjhm12,jp.Zjlx as frzjlx12,gl.PeopleName as zzxm12,gl.Sex as zzxb12,gl.Degree as zzzgxw12,gl.Birthday as zzcsrq12,gl.Position1 as zzzc12,gl.Specialty as zzcszy12,gl.MobileTelephone as zzyddh12,gl.Phone as zzgddh12,gl.Email as zzdzxx12,gl.Fax as zzczhm12,gl.Zjhm as zzzjhm12,gl.Zjlx as zzzjlx12,fgl.PeopleName as fzzxm12,fgl.Sex as fzzxb12,fgl.Degree as fzzzgxw12,fgl.Birthday as fzzcsrq12,fgl.Position1 as fzzzc12,fgl.Specialty as fzzcszy12,fgl.MobileTelephone as fzzyddh12,fgl.Phone as fzzgddh12,fgl.Email as fzzdzxx12,fgl.Fax as fzzczhm12,fgl.Zjhm as fzzzjhm12,fgl.Zjlx as fzzzjlx12,bs.PeopleName as cwxm12,bs.Sex as cwxb12,bs.Degree as cwzgxw12,bs.Birthday as cwcsrq12,bs.Position1 as cwzc12,bs.Specialty as cwcszy12,bs.MobileTelephone as cwyddh12,bs.Phone as cwgddh12,bs.Email as cwdzxx12,bs.Fax as cwczhm12,bs.Zjhm as cwzjhm12,bs.Zjlx as cwzjlx12 from ((((S_UnitInfo f left join S_DIC_Area da on da.auto_id=f.Area_Id)  left join s_people jp on f.Juridicalperson_Id=jp.auto_id ) left join s_people gl on f.FGroupleader_Id=gl.auto_id) left join s_people fgl on f.Groupleader_Id=fgl.auto_id) left join s_people bs on f.Bursar_Id=bs.auto_id  where f.auto_id =" + unitID;
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select f.unitname as dwmc12,f.ZzjgDm,f.SzAddress,da.title as szdq12,f.ZGBMName as sjzgbm12,f.Postalcode,f.Telephone,f.Clsj,f.Czhm,f.Khyh,f.Khmc,f.Tszh,f.UnitXz,f.Dm1,f.Dm2,f.IsGwy,f.Is211,jp.PeopleName as frxm12,jp.Sex as frxb12,jp.Degree as frzgxw12,jp.Birthday as frcsrq12,jp.Position1 as frzc12,jp.Specialty as frcszy12,jp.MobileTelephone as fryddh12,jp.Phone as frgddh12,jp.Email as frdzxx12,jp.Fax as frczhm12,jp.Zjhm as frzjhm12,jp.Zjlx as frzjlx12,gl.PeopleName as zzxm12,gl.Sex as zzxb12,gl.Degree as zzzgxw12,gl.Birthday as zzcsrq12,gl.Position1 as zzzc12,gl.Specialty as zzcszy12,gl.MobileTelephone as zzyddh12,gl.Phone as zzgddh12,gl.Email as zzdzxx12,gl.Fax as zzczhm12,gl.Zjhm as zzzjhm12,gl.Zjlx as zzzjlx12,fgl.PeopleName as fzzxm12,fgl.Sex as fzzxb12,fgl.Degree as fzzzgxw12,fgl.Birthday as fzzcsrq12,fgl.Position1 as fzzzc12,fgl.Specialty as fzzcszy12,fgl.MobileTelephone as fzzyddh12,fgl.Phone as fzzgddh12,fgl.Email as fzzdzxx12,fgl.Fax as fzzczhm12,fgl.Zjhm as fzzzjhm12,fgl.Zjlx as fzzzjlx12,bs.PeopleName as cwxm12,bs.Sex as cwxb12,bs.Degree as cwzgxw12,bs.Birthday as cwcsrq12,bs.Position1 as cwzc12,bs.Specialty as cwcszy12,bs.MobileTelephone as cwyddh12,bs.Phone as cwgddh12,bs.Email as cwdzxx12,bs.Fax as cwczhm12,bs.Zjhm as cwzjhm12,bs.Zjlx as cwzjlx12 from ((((S_UnitInfo f left join S_DIC_Area da on da.auto_id=f.Area_Id)  left join s_people jp on f.Juridicalperson_Id=jp.auto_id ) left join s_people gl on f.FGroupleader_Id=gl.auto_id) left join s_people fgl on f.Groupleader_Id=fgl.auto_id) left join s_people bs on f.Bursar_Id=bs.auto_id  where f.auto_id =" + unitID;
+                    dt = dbo.DbExecuteDataTable(sql);
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         sbsWord.InsertValue("dwmc12", dt.Rows[0]["dwmc12"].ToString());
@@ -247,8 +247,8 @@ namespace Special
                         sbsWord.InsertValue("cwzjlx12", dt.Rows[0]["cwzjlx12"].ToString());
                     }
                     dt.Dispose();
-                    c1 = "select ProNumber,ProName,IsLeader,IsAcceptance from S_BearProject where ProInfo_Id=" + Global.projectID + " and unit_id =" + unitID + " and type1='2'";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select ProNumber,ProName,IsLeader,IsAcceptance from S_BearProject where ProInfo_Id=" + Global.projectID + " and unit_id =" + unitID + " and type1='2'";
+                    dt = dbo.DbExecuteDataTable(sql);
                     submitYear = 3;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -278,8 +278,8 @@ namespace Special
                     submitYear = 12;
                     for (int h = begin; h < end + 1; h++)
                     {
-                        c1 = "select tl.TaskNumber,tl.TaskName,ti.Khzb,ti.Nodetime,p.UnitName from (S_TaskInfo ti left join S_TaskList tl on tl.auto_id=ti.TaskList_Id) left join S_UnitInfo p on p.auto_id=tl.Unit_Id where tl.ProInfo_Id=" + Global.projectID + " and ti.TaskInfoYear='" + h + "' and ti.type='1' order by tl.TaskNumber";
-                        dt = dbo.DbExecuteDataTable(c1);
+                        sql = "select tl.TaskNumber,tl.TaskName,ti.Khzb,ti.Nodetime,p.UnitName from (S_TaskInfo ti left join S_TaskList tl on tl.auto_id=ti.TaskList_Id) left join S_UnitInfo p on p.auto_id=tl.Unit_Id where tl.ProInfo_Id=" + Global.projectID + " and ti.TaskInfoYear='" + h + "' and ti.type='1' order by tl.TaskNumber";
+                        dt = dbo.DbExecuteDataTable(sql);
                         if (dt != null && dt.Rows.Count > 0)
                         {
                             sbsWord.AddRow(submitYear, dt.Rows.Count);
@@ -326,14 +326,14 @@ namespace Special
                     string unitname1 = "";
                     int c = 0;
                     //分课题逐年计划安排情况
-                    c1 = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
+                    dt = dbo.DbExecuteDataTable(sql);
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         for (int j = 0; j < dt.Rows.Count; j++)
                         {
-                            c2 = "select ui.unitname,t.TaskNumber+' '+t.TaskName as Yjnr,t.TaskYearBegin,t.TaskQuarterBegin,t.TaskYearEnd,t.TaskQuarterEnd from S_TaskList t left join S_UnitInfo ui on ui.auto_id=t.Unit_Id where t.ProInfo_Id=" + Global.projectID + " and t.Unit_Id=" + dt.Rows[j]["LeaderUnit_Id"].ToString() + " and t.type=1 order by t.TaskNumber";
-                            dt1 = dbo.DbExecuteDataTable(c2);
+                            unitSql = "select ui.unitname,t.TaskNumber+' '+t.TaskName as Yjnr,t.TaskYearBegin,t.TaskQuarterBegin,t.TaskYearEnd,t.TaskQuarterEnd from S_TaskList t left join S_UnitInfo ui on ui.auto_id=t.Unit_Id where t.ProInfo_Id=" + Global.projectID + " and t.Unit_Id=" + dt.Rows[j]["LeaderUnit_Id"].ToString() + " and t.type=1 order by t.TaskNumber";
+                            dt1 = dbo.DbExecuteDataTable(unitSql);
                             if (dt1 != null && dt1.Rows.Count > 0)
                             {
                                 sbsWord.AddRow(submitYear, dt1.Rows.Count);
@@ -388,15 +388,15 @@ namespace Special
                     submitYear = 14;
                     c = 0;
                     //切块预算表
-                    c1 = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
+                    dt = dbo.DbExecuteDataTable(sql);
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         double allcost = 0;
                         for (int j = 0; j < dt.Rows.Count; j++)
                         {
-                            c2 = "select tl.TaskNumber,tl.TaskName,ui.UnitName,p.PeopleName,tl.Target,tl.Yjnr,tl.Khzb,tl.Nodetime,tl.jfCost as Cost from (S_TaskList tl left join S_UnitInfo ui on ui.auto_id=tl.Unit_Id ) left join s_people p on p.auto_id=tl.People_Id where tl.ProInfo_Id=" + Global.projectID + " and tl.Unit_Id=" + dt.Rows[j]["LeaderUnit_Id"].ToString() + " and tl.type=1 order by tl.TaskNumber";
-                            dt1 = dbo.DbExecuteDataTable(c2);
+                            unitSql = "select tl.TaskNumber,tl.TaskName,ui.UnitName,p.PeopleName,tl.Target,tl.Yjnr,tl.Khzb,tl.Nodetime,tl.jfCost as Cost from (S_TaskList tl left join S_UnitInfo ui on ui.auto_id=tl.Unit_Id ) left join s_people p on p.auto_id=tl.People_Id where tl.ProInfo_Id=" + Global.projectID + " and tl.Unit_Id=" + dt.Rows[j]["LeaderUnit_Id"].ToString() + " and tl.type=1 order by tl.TaskNumber";
+                            dt1 = dbo.DbExecuteDataTable(unitSql);
                             if (dt1 != null && dt1.Rows.Count > 0)
                             {
                                 sbsWord.AddRow(submitYear, dt1.Rows.Count + 1);
@@ -428,8 +428,8 @@ namespace Special
                     dt.Dispose();
 
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 5, "28%" });
-                    c1 = "select p.PeopleName,p.Sex,p.Age,p.Position2,p.Specialty,ru.WorkTime,ui.UnitName,ru.Zrfg from (S_REL_UnitPeople ru left join S_People p on p.auto_id=ru.PeopleId) left join S_UnitInfo ui on ui.auto_id = ru.Unit_Id where ru.ProInfo_Id=" + Global.projectID + " and ru.unit_id =" + unitID + " and Rylb='1'";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select p.PeopleName,p.Sex,p.Age,p.Position2,p.Specialty,ru.WorkTime,ui.UnitName,ru.Zrfg from (S_REL_UnitPeople ru left join S_People p on p.auto_id=ru.PeopleId) left join S_UnitInfo ui on ui.auto_id = ru.Unit_Id where ru.ProInfo_Id=" + Global.projectID + " and ru.unit_id =" + unitID + " and Rylb='1'";
+                    dt = dbo.DbExecuteDataTable(sql);
                     submitYear = 19;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -447,8 +447,8 @@ namespace Special
                     }
                     dt.Dispose();
 
-                    c1 = "select p.PeopleName,p.Sex,p.Age,p.Position2,p.Specialty,ru.WorkTime,ui.UnitName,ru.Zrfg from (S_REL_UnitPeople ru left join S_People p on p.auto_id=ru.PeopleId) left join S_UnitInfo ui on ui.auto_id = ru.Unit_Id where ru.ProInfo_Id=" + Global.projectID + " and Rylb='3' order by ru.Unit_Id asc";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select p.PeopleName,p.Sex,p.Age,p.Position2,p.Specialty,ru.WorkTime,ui.UnitName,ru.Zrfg from (S_REL_UnitPeople ru left join S_People p on p.auto_id=ru.PeopleId) left join S_UnitInfo ui on ui.auto_id = ru.Unit_Id where ru.ProInfo_Id=" + Global.projectID + " and Rylb='3' order by ru.Unit_Id asc";
+                    dt = dbo.DbExecuteDataTable(sql);
                     submitYear = 20;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -470,8 +470,8 @@ namespace Special
                     }
                     dt.Dispose();
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 5, "33%" });
-                    c1 = "select username,ProName,ProCost,ProBTime,ProETime,Kjjh from S_CompletePro  where (type<>'2' or type is null) and Proid=" + Global.projectID;
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select username,ProName,ProCost,ProBTime,ProETime,Kjjh from S_CompletePro  where (type<>'2' or type is null) and Proid=" + Global.projectID;
+                    dt = dbo.DbExecuteDataTable(sql);
                     submitYear = 22;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -495,9 +495,9 @@ namespace Special
                     #region 预算
 
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 5, "38%" });
-                    c1 = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
-                    c2 = "select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
+                    unitSql = "select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
+                    dt = dbo.DbExecuteDataTable(sql);
                     submitYear = 25;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -510,25 +510,25 @@ namespace Special
                         sbsWord.InsertCell(submitYear, 5 + (dt.Rows.Count + 2), 1, "地方财政资金小计");
                         sbsWord.InsertCell(submitYear, 5 + (dt.Rows.Count + 2) * 2, 1, "单位自筹资金小计");
                         sbsWord.InsertCell(submitYear, 5 + (dt.Rows.Count + 2) * 3, 1, "其他经费来源小计");
-                        c1 = c2+" and type='0'";
-                        dt1 = dbo.DbExecuteDataTable(c1);
+                        sql = unitSql+" and type='0'";
+                        dt1 = dbo.DbExecuteDataTable(sql);
                         string cost="0";
                         if (dt1 != null && dt1.Rows.Count > 0)
                         {
-                            c1 = c2 + " and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 5, 2, cost);
-                            c1 = c2 + " and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 5 + (dt.Rows.Count + 2), 2, cost);
-                            c1 = c2 + " and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 5 + (dt.Rows.Count + 2) * 2, 2, cost);
-                            c1 = c2 + " and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 5 + (dt.Rows.Count + 2) * 3, 2, cost);
-                            c1 = c2 + " and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 2, 2, cost);
                         }
                         dt1.Dispose();
@@ -538,27 +538,27 @@ namespace Special
                             sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2), 1, dt.Rows[i]["UnitName"].ToString());
                             sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2) * 2, 1, dt.Rows[i]["UnitName"].ToString());
                             sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2) * 3, 1, dt.Rows[i]["UnitName"].ToString());
-                            c1 = c2 + " and type='0'";
-                            dt1 = dbo.DbExecuteDataTable(c1);
+                            sql = unitSql + " and type='0'";
+                            dt1 = dbo.DbExecuteDataTable(sql);
                             if (dt1 != null && dt1.Rows.Count > 0)
                             {
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 6 + i, 2, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2), 2, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2) * 2, 2, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2) * 3, 2, cost);
                             }
                             dt1.Dispose();
 
-                            c1 = "select Address,IsLs,BankName from S_CostLy where ProInfo_Id=" + Global.projectID + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
-                            dt1 = dbo.DbExecuteDataTable(c1);
+                            sql = "select Address,IsLs,BankName from S_CostLy where ProInfo_Id=" + Global.projectID + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
+                            dt1 = dbo.DbExecuteDataTable(sql);
                             if (dt1 != null && dt1.Rows.Count > 0)
                             {
                                 sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2), 3, dt1.Rows[0]["Address"].ToString());
@@ -573,8 +573,8 @@ namespace Special
                                 sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2), 5, dt1.Rows[0]["BankName"].ToString());
                             }
                             dt1.Dispose();
-                            c1 = "select Address,IsLs,BankName from S_CostLy where ProInfo_Id=" + Global.projectID + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
-                            dt1 = dbo.DbExecuteDataTable(c1);
+                            sql = "select Address,IsLs,BankName from S_CostLy where ProInfo_Id=" + Global.projectID + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
+                            dt1 = dbo.DbExecuteDataTable(sql);
                             if (dt1 != null && dt1.Rows.Count > 0)
                             {
                                 if (dt1.Rows[0]["IsLs"].ToString() == "True")
@@ -588,8 +588,8 @@ namespace Special
                                 sbsWord.InsertCell(submitYear, 6 + i + (dt.Rows.Count + 2) * 2, 5, dt1.Rows[0]["BankName"].ToString());
                             }
                             dt1.Dispose();
-                            c1 = "select Address,IsLs,BankName from S_CostLy where ProInfo_Id=" + Global.projectID + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
-                            dt1 = dbo.DbExecuteDataTable(c1);
+                            sql = "select Address,IsLs,BankName from S_CostLy where ProInfo_Id=" + Global.projectID + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
+                            dt1 = dbo.DbExecuteDataTable(sql);
                             if (dt1 != null && dt1.Rows.Count > 0)
                             {
                                 if (dt1.Rows[0]["IsLs"].ToString() == "True")
@@ -608,8 +608,8 @@ namespace Special
                     }
                     dt.Dispose();
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 5, "43%" });
-                    c1 = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
+                    dt = dbo.DbExecuteDataTable(sql);
                     submitYear = 8;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -618,7 +618,7 @@ namespace Special
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 1, "2、地方财政资金");
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 1, "3、单位自筹资金");
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 1, "4、其他经费来源");
-                        c2 = "select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
+                        unitSql = "select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
                         string cost = "0";
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
@@ -627,263 +627,263 @@ namespace Special
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 1, dt.Rows[i]["UnitName"].ToString());
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 1, dt.Rows[i]["UnitName"].ToString());
 
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i, 3, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 3, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 3, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 3, cost);
 
                             if (end - begin == 1)
                             {
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 4, cost);
                             }
                             else if (end - begin == 2)
                             {
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 4, cost);
 
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 5, cost);
                             }
                             else if (end - begin == 3)
                             {
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 4, cost);
 
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 5, cost);
 
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 6, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 6, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 6, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 6, cost);
                             }
 
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i, 2, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 2, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 2, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 2, cost);
                         }
                         sbsWord.InsertCell(submitYear, 3, 3, Convert.ToString(begin) + "年度");
-                        c1 = c2 + " and costyear='" + begin + "' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 4, 3, cost);
-                        c1 = c2 + " and costyear='" + begin + "' and LyType='1' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and LyType='1' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6, 3, cost);
-                        c1 = c2 + " and costyear='" + begin + "' and LyType='2' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and LyType='2' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 3, cost);
-                        c1 = c2 + " and costyear='" + begin + "' and LyType='3' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and LyType='3' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 3, cost);
-                        c1 = c2 + " and costyear='" + begin + "' and LyType='4' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and LyType='4' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 3, cost);
 
                         if (end - begin == 1)
                         {
                             sbsWord.InsertCell(submitYear, 3, 4, Convert.ToString(end) + "年度");
-                            c1 = c2 + " and costyear='" + end + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 4, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 4, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 4, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 4, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 4, cost);
                         }
                         else if (end - begin == 2)
                         {
                             sbsWord.InsertCell(submitYear, 3, 4, Convert.ToString(begin + 1) + "年度");
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 4, cost);
 
                             sbsWord.InsertCell(submitYear, 3, 5, Convert.ToString(end) + "年度");
-                            c1 = c2 + " and costyear='" + end + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 5, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 5, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 5, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 5, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 5, cost);
                         }
                         else if (end - begin == 3)
                         {
                             sbsWord.InsertCell(submitYear, 3, 4, Convert.ToString(begin + 1) + "年度");
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 4, cost);
 
                             sbsWord.InsertCell(submitYear, 3, 5, Convert.ToString(begin + 2) + "年度");
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 5, cost);
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 5, cost);
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 5, cost);
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 5, cost);
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 5, cost);
 
                             sbsWord.InsertCell(submitYear, 3, 6, Convert.ToString(end) + "年度");
-                            c1 = c2 + " and costyear='" + end + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 6, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 6, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 6, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 6, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 6, cost);
                         }
 
-                        c1 = c2 + " and LyType='1' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and LyType='1' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6, 2, cost);
-                        c1 = c2 + " and LyType='2' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and LyType='2' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 2, cost);
-                        c1 = c2 + " and LyType='3' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and LyType='3' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 2, cost);
-                        c1 = c2 + " and LyType='4' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and LyType='4' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 2, cost);
-                        c1 = c2 + " and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 4, 2, cost);
                     }
                     dt.Dispose();
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 5, "48%" });
-                    c1 = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id  where  rp.ProInfo_Id=" + Global.projectID;
+                    dt = dbo.DbExecuteDataTable(sql);
                     submitYear = 26;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -892,7 +892,7 @@ namespace Special
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 1, "2、地方财政资金");
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 1, "3、单位自筹资金");
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 1, "4、其他经费来源");
-                        c2 = "select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
+                        unitSql = "select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
                         string cost = "0";
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
@@ -901,257 +901,257 @@ namespace Special
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 1, dt.Rows[i]["UnitName"].ToString());
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 1, dt.Rows[i]["UnitName"].ToString());
 
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i, 3, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 3, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 3, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + begin + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 3, cost);
 
                             if (end - begin == 1)
                             {
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 4, cost);
                             }
                             else if (end - begin == 2)
                             {
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 4, cost);
 
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 5, cost);
                             }
                             else if (end - begin == 3)
                             {
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 4, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 4, cost);
 
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 5, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + (begin + 2) + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 5, cost);
 
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='1' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i, 6, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='2' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 6, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='3' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 6, cost);
-                                c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
-                                cost = dbo.DbExecuteScalar(c1);
+                                sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and costyear='" + end + "' and LyType='4' and type='0'";
+                                cost = dbo.DbExecuteScalar(sql);
                                 sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 6, cost);
                             }
 
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i, 2, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1), 2, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 2, 2, cost);
-                            c1 = c2 + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and UnitInfo_Id=" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 7 + i + (dt.Rows.Count + 1) * 3, 2, cost);
                         }
                         sbsWord.InsertCell(submitYear, 3, 3, Convert.ToString(begin) + "年度");
-                        c1 = c2 + " and costyear='" + begin + "' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 4, 3, cost);
-                        c1 = c2 + " and costyear='" + begin + "' and LyType='1' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and LyType='1' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6, 3, cost);
-                        c1 = c2 + " and costyear='" + begin + "' and LyType='2' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and LyType='2' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 3, cost);
-                        c1 = c2 + " and costyear='" + begin + "' and LyType='3' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and LyType='3' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 3, cost);
-                        c1 = c2 + " and costyear='" + begin + "' and LyType='4' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and costyear='" + begin + "' and LyType='4' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 3, cost);
 
                         if (end - begin == 1)
                         {
                             sbsWord.InsertCell(submitYear, 3, 4, Convert.ToString(end) + "年度");
-                            c1 = c2 + " and costyear='" + end + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 4, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 4, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 4, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 4, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 4, cost);
                         }
                         else if (end - begin == 2)
                         {
                             sbsWord.InsertCell(submitYear, 3, 4, Convert.ToString(begin + 1) + "年度");
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 4, cost);
 
                             sbsWord.InsertCell(submitYear, 3, 5, Convert.ToString(end) + "年度");
-                            c1 = c2 + " and costyear='" + end + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 5, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 5, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 5, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 5, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 5, cost);
                         }
                         else if (end - begin == 3)
                         {
                             sbsWord.InsertCell(submitYear, 3, 4, Convert.ToString(begin + 1) + "年度");
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 4, cost);
-                            c1 = c2 + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 1) + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 4, cost);
 
                             sbsWord.InsertCell(submitYear, 3, 5, Convert.ToString(begin + 2) + "年度");
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 5, cost);
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 5, cost);
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 5, cost);
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 5, cost);
-                            c1 = c2 + " and costyear='" + (begin + 2) + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + (begin + 2) + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 5, cost);
 
                             sbsWord.InsertCell(submitYear, 3, 6, Convert.ToString(end) + "年度");
-                            c1 = c2 + " and costyear='" + end + "' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 4, 6, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='1' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='1' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6, 6, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='2' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='2' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 6, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='3' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='3' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 6, cost);
-                            c1 = c2 + " and costyear='" + end + "' and LyType='4' and type='0'";
-                            cost = dbo.DbExecuteScalar(c1);
+                            sql = unitSql + " and costyear='" + end + "' and LyType='4' and type='0'";
+                            cost = dbo.DbExecuteScalar(sql);
                             sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 6, cost);
                         }
 
-                        c1 = c2 + " and LyType='1' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and LyType='1' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6, 2, cost);
-                        c1 = c2 + " and LyType='2' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and LyType='2' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1), 2, cost);
-                        c1 = c2 + " and LyType='3' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and LyType='3' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 2, 2, cost);
-                        c1 = c2 + " and LyType='4' and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and LyType='4' and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 6 + (dt.Rows.Count + 1) * 3, 2, cost);
-                        c1 = c2 + " and type='0'";
-                        cost = dbo.DbExecuteScalar(c1);
+                        sql = unitSql + " and type='0'";
+                        cost = dbo.DbExecuteScalar(sql);
                         sbsWord.InsertCell(submitYear, 4, 2, cost);
                     }
                     dt.Dispose();
@@ -1159,9 +1159,9 @@ namespace Special
                     sbsWord.InsertValue("fktbh710", proNumber);
                     sbsWord.InsertValue("fktmc710", proName);
                     submitYear = 27;
-                    c1 = "select sum(Sbgz) as Sbgz11,sum(Szgz) as Szgz11,sum(Zpsy) as Zpsy11,sum(Cl) as Cl11,sum(Cshyjg) as Cshyjg11,sum(Rldl) as Rldl11,sum(Lc) as Lc11,sum(Hy) as Hy11,sum(Gjhz) as Gjhz11,sum(Cb) as Cb11,sum(Lw) as Lw11,sum(Zjzx) as Zjzx11,sum(Qtfy) as Qtfy11,sum(Sbgz2) as Sbgz12,sum(Szgz2) as Szgz12,sum(Zpsy2) as Zpsy12,sum(Cl2) as Cl12,sum(Cshyjg2) as Cshyjg12,sum(Rldl2) as Rldl12,sum(Lc2) as Lc12,sum(Hy2) as Hy12,sum(Gjhz2) as Gjhz12,sum(Cb2) as Cb12,sum(Lw2) as Lw12,sum(Zjzx2) as Zjzx12,sum(Qtfy2) as Qtfy12,sum(Sbgz3) as Sbgz13,sum(Szgz3) as Szgz13,sum(Zpsy3) as Zpsy13,sum(Cl3) as Cl13,sum(Cshyjg3) as Cshyjg13,sum(Rldl3) as Rldl13,sum(Lc3) as Lc13,sum(Hy3) as Hy13,sum(Gjhz3) as Gjhz13,sum(Cb3) as Cb13,sum(Lw3) as Lw13,sum(Zjzx3) as Zjzx13,sum(Qtfy3) as Qtfy13,sum(Sbgz4) as Sbgz14,sum(Szgz4) as Szgz14,sum(Zpsy4) as Zpsy14,sum(Cl4) as Cl14,sum(Cshyjg4) as Cshyjg14,sum(Rldl4) as Rldl14,sum(Lc4) as Lc14,sum(Hy4) as Hy14,sum(Gjhz4) as Gjhz14,sum(Cb4) as Cb14,sum(Lw4) as Lw14,sum(Zjzx4) as Zjzx14,sum(Qtfy4) as Qtfy14,sum(Sbgz)+sum(Sbgz2)+sum(Sbgz3)+sum(Sbgz4) as Sbgz5,sum(Szgz)+sum(Szgz2)+sum(Szgz3)+sum(Szgz4) as Szgz5,sum(Zpsy)+sum(Zpsy2)+sum(Zpsy3)+sum(Zpsy4) as Zpsy5,sum(Cl)+sum(Cl2)+sum(Cl3)+sum(Cl4) as Cl5,sum(Cshyjg)+sum(Cshyjg2)+sum(Cshyjg3)+sum(Cshyjg4) as Cshyjg5,sum(Rldl)+sum(Rldl2)+sum(Rldl3)+sum(Rldl4) as Rldl5,sum(Lc)+sum(Lc2)+sum(Lc3)+sum(Lc4) as Lc5,sum(Hy)+sum(Hy2)+sum(Hy3)+sum(Hy4) as Hy5,sum(Gjhz)+sum(Gjhz2)+sum(Gjhz3)+sum(Gjhz4) as Gjhz5,sum(Cb)+sum(Cb2)+sum(Cb3)+sum(Cb4) as Cb5,sum(Lw)+sum(Lw2)+sum(Lw3)+sum(Lw4) as Lw5,sum(Zjzx)+sum(Zjzx2)+sum(Zjzx3)+sum(Zjzx4) as Zjzx5,sum(Qtfy)+sum(Qtfy2)+sum(Qtfy3)+sum(Qtfy4) as Qtfy5,sum(Sbgz)+sum(Szgz)+sum(Zpsy) as sbf,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2) as sbf2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3) as sbf3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4) as sbf4,sbf+sbf2+sbf3+sbf4 as sbf5,sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2)+sum(Cl2)+sum(Cshyjg2)+sum(Rldl2)+sum(Lc2)+sum(Hy2)+sum(Gjhz2)+sum(Cb2)+sum(Lw2)+sum(Zjzx2)+sum(Qtfy2) as zjfy2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3)+sum(Cl3)+sum(Cshyjg3)+sum(Rldl3)+sum(Lc3)+sum(Hy3)+sum(Gjhz3)+sum(Cb3)+sum(Lw3)+sum(Zjzx3)+sum(Qtfy3) as zjfy3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4)+sum(Cl4)+sum(Cshyjg4)+sum(Rldl4)+sum(Lc4)+sum(Hy4)+sum(Gjhz4)+sum(Cb4)+sum(Lw4)+sum(Zjzx4)+sum(Qtfy4) as zjfy4,zjfy+zjfy2+zjfy3+zjfy4 as zjfy5,sum(jjfy) as jjfy1,sum(jjfy2) as jjfy12,sum(jjfy3) as jjfy13,sum(jjfy4) as jjfy14,jjfy1+jjfy12+jjfy13+jjfy14 as jjfy15,zjfy+jjfy1 as yjjf,zjfy2+jjfy12 as yjjf2,zjfy3+jjfy13 as yjjf3,zjfy4+jjfy14 as yjjf4,yjjf+yjjf2+yjjf3+yjjf4 as yjjf5 from S_CostBudget where ProInfo_Id=" + Global.projectID;
-                    c1 = c1 + " and CostType='0' and type='0'";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select sum(Sbgz) as Sbgz11,sum(Szgz) as Szgz11,sum(Zpsy) as Zpsy11,sum(Cl) as Cl11,sum(Cshyjg) as Cshyjg11,sum(Rldl) as Rldl11,sum(Lc) as Lc11,sum(Hy) as Hy11,sum(Gjhz) as Gjhz11,sum(Cb) as Cb11,sum(Lw) as Lw11,sum(Zjzx) as Zjzx11,sum(Qtfy) as Qtfy11,sum(Sbgz2) as Sbgz12,sum(Szgz2) as Szgz12,sum(Zpsy2) as Zpsy12,sum(Cl2) as Cl12,sum(Cshyjg2) as Cshyjg12,sum(Rldl2) as Rldl12,sum(Lc2) as Lc12,sum(Hy2) as Hy12,sum(Gjhz2) as Gjhz12,sum(Cb2) as Cb12,sum(Lw2) as Lw12,sum(Zjzx2) as Zjzx12,sum(Qtfy2) as Qtfy12,sum(Sbgz3) as Sbgz13,sum(Szgz3) as Szgz13,sum(Zpsy3) as Zpsy13,sum(Cl3) as Cl13,sum(Cshyjg3) as Cshyjg13,sum(Rldl3) as Rldl13,sum(Lc3) as Lc13,sum(Hy3) as Hy13,sum(Gjhz3) as Gjhz13,sum(Cb3) as Cb13,sum(Lw3) as Lw13,sum(Zjzx3) as Zjzx13,sum(Qtfy3) as Qtfy13,sum(Sbgz4) as Sbgz14,sum(Szgz4) as Szgz14,sum(Zpsy4) as Zpsy14,sum(Cl4) as Cl14,sum(Cshyjg4) as Cshyjg14,sum(Rldl4) as Rldl14,sum(Lc4) as Lc14,sum(Hy4) as Hy14,sum(Gjhz4) as Gjhz14,sum(Cb4) as Cb14,sum(Lw4) as Lw14,sum(Zjzx4) as Zjzx14,sum(Qtfy4) as Qtfy14,sum(Sbgz)+sum(Sbgz2)+sum(Sbgz3)+sum(Sbgz4) as Sbgz5,sum(Szgz)+sum(Szgz2)+sum(Szgz3)+sum(Szgz4) as Szgz5,sum(Zpsy)+sum(Zpsy2)+sum(Zpsy3)+sum(Zpsy4) as Zpsy5,sum(Cl)+sum(Cl2)+sum(Cl3)+sum(Cl4) as Cl5,sum(Cshyjg)+sum(Cshyjg2)+sum(Cshyjg3)+sum(Cshyjg4) as Cshyjg5,sum(Rldl)+sum(Rldl2)+sum(Rldl3)+sum(Rldl4) as Rldl5,sum(Lc)+sum(Lc2)+sum(Lc3)+sum(Lc4) as Lc5,sum(Hy)+sum(Hy2)+sum(Hy3)+sum(Hy4) as Hy5,sum(Gjhz)+sum(Gjhz2)+sum(Gjhz3)+sum(Gjhz4) as Gjhz5,sum(Cb)+sum(Cb2)+sum(Cb3)+sum(Cb4) as Cb5,sum(Lw)+sum(Lw2)+sum(Lw3)+sum(Lw4) as Lw5,sum(Zjzx)+sum(Zjzx2)+sum(Zjzx3)+sum(Zjzx4) as Zjzx5,sum(Qtfy)+sum(Qtfy2)+sum(Qtfy3)+sum(Qtfy4) as Qtfy5,sum(Sbgz)+sum(Szgz)+sum(Zpsy) as sbf,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2) as sbf2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3) as sbf3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4) as sbf4,sbf+sbf2+sbf3+sbf4 as sbf5,sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2)+sum(Cl2)+sum(Cshyjg2)+sum(Rldl2)+sum(Lc2)+sum(Hy2)+sum(Gjhz2)+sum(Cb2)+sum(Lw2)+sum(Zjzx2)+sum(Qtfy2) as zjfy2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3)+sum(Cl3)+sum(Cshyjg3)+sum(Rldl3)+sum(Lc3)+sum(Hy3)+sum(Gjhz3)+sum(Cb3)+sum(Lw3)+sum(Zjzx3)+sum(Qtfy3) as zjfy3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4)+sum(Cl4)+sum(Cshyjg4)+sum(Rldl4)+sum(Lc4)+sum(Hy4)+sum(Gjhz4)+sum(Cb4)+sum(Lw4)+sum(Zjzx4)+sum(Qtfy4) as zjfy4,zjfy+zjfy2+zjfy3+zjfy4 as zjfy5,sum(jjfy) as jjfy1,sum(jjfy2) as jjfy12,sum(jjfy3) as jjfy13,sum(jjfy4) as jjfy14,jjfy1+jjfy12+jjfy13+jjfy14 as jjfy15,zjfy+jjfy1 as yjjf,zjfy2+jjfy12 as yjjf2,zjfy3+jjfy13 as yjjf3,zjfy4+jjfy14 as yjjf4,yjjf+yjjf2+yjjf3+yjjf4 as yjjf5 from S_CostBudget where ProInfo_Id=" + Global.projectID;
+                    sql = sql + " and CostType='0' and type='0'";
+                    dt = dbo.DbExecuteDataTable(sql);
                     double yjjf = 0;
                     double yjjf2 = 0;
                     double yjjf3 = 0;
@@ -1263,9 +1263,9 @@ namespace Special
                     dt.Dispose();
 
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 5, "58%" });
-                    c1 = "select sum(Sbgz) as Sbgz11,sum(Szgz) as Szgz11,sum(Zpsy) as Zpsy11,sum(Cl) as Cl11,sum(Cshyjg) as Cshyjg11,sum(Rldl) as Rldl11,sum(Lc) as Lc11,sum(Hy) as Hy11,sum(Gjhz) as Gjhz11,sum(Cb) as Cb11,sum(Lw) as Lw11,sum(Zjzx) as Zjzx11,sum(Qtfy) as Qtfy11,sum(Sbgz2) as Sbgz12,sum(Szgz2) as Szgz12,sum(Zpsy2) as Zpsy12,sum(Cl2) as Cl12,sum(Cshyjg2) as Cshyjg12,sum(Rldl2) as Rldl12,sum(Lc2) as Lc12,sum(Hy2) as Hy12,sum(Gjhz2) as Gjhz12,sum(Cb2) as Cb12,sum(Lw2) as Lw12,sum(Zjzx2) as Zjzx12,sum(Qtfy2) as Qtfy12,sum(Sbgz3) as Sbgz13,sum(Szgz3) as Szgz13,sum(Zpsy3) as Zpsy13,sum(Cl3) as Cl13,sum(Cshyjg3) as Cshyjg13,sum(Rldl3) as Rldl13,sum(Lc3) as Lc13,sum(Hy3) as Hy13,sum(Gjhz3) as Gjhz13,sum(Cb3) as Cb13,sum(Lw3) as Lw13,sum(Zjzx3) as Zjzx13,sum(Qtfy3) as Qtfy13,sum(Sbgz4) as Sbgz14,sum(Szgz4) as Szgz14,sum(Zpsy4) as Zpsy14,sum(Cl4) as Cl14,sum(Cshyjg4) as Cshyjg14,sum(Rldl4) as Rldl14,sum(Lc4) as Lc14,sum(Hy4) as Hy14,sum(Gjhz4) as Gjhz14,sum(Cb4) as Cb14,sum(Lw4) as Lw14,sum(Zjzx4) as Zjzx14,sum(Qtfy4) as Qtfy14,sum(Sbgz)+sum(Sbgz2)+sum(Sbgz3)+sum(Sbgz4) as Sbgz5,sum(Szgz)+sum(Szgz2)+sum(Szgz3)+sum(Szgz4) as Szgz5,sum(Zpsy)+sum(Zpsy2)+sum(Zpsy3)+sum(Zpsy4) as Zpsy5,sum(Cl)+sum(Cl2)+sum(Cl3)+sum(Cl4) as Cl5,sum(Cshyjg)+sum(Cshyjg2)+sum(Cshyjg3)+sum(Cshyjg4) as Cshyjg5,sum(Rldl)+sum(Rldl2)+sum(Rldl3)+sum(Rldl4) as Rldl5,sum(Lc)+sum(Lc2)+sum(Lc3)+sum(Lc4) as Lc5,sum(Hy)+sum(Hy2)+sum(Hy3)+sum(Hy4) as Hy5,sum(Gjhz)+sum(Gjhz2)+sum(Gjhz3)+sum(Gjhz4) as Gjhz5,sum(Cb)+sum(Cb2)+sum(Cb3)+sum(Cb4) as Cb5,sum(Lw)+sum(Lw2)+sum(Lw3)+sum(Lw4) as Lw5,sum(Zjzx)+sum(Zjzx2)+sum(Zjzx3)+sum(Zjzx4) as Zjzx5,sum(Qtfy)+sum(Qtfy2)+sum(Qtfy3)+sum(Qtfy4) as Qtfy5,sum(Sbgz)+sum(Szgz)+sum(Zpsy) as sbf,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2) as sbf2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3) as sbf3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4) as sbf4,sbf+sbf2+sbf3+sbf4 as sbf5,sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2)+sum(Cl2)+sum(Cshyjg2)+sum(Rldl2)+sum(Lc2)+sum(Hy2)+sum(Gjhz2)+sum(Cb2)+sum(Lw2)+sum(Zjzx2)+sum(Qtfy2) as zjfy2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3)+sum(Cl3)+sum(Cshyjg3)+sum(Rldl3)+sum(Lc3)+sum(Hy3)+sum(Gjhz3)+sum(Cb3)+sum(Lw3)+sum(Zjzx3)+sum(Qtfy3) as zjfy3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4)+sum(Cl4)+sum(Cshyjg4)+sum(Rldl4)+sum(Lc4)+sum(Hy4)+sum(Gjhz4)+sum(Cb4)+sum(Lw4)+sum(Zjzx4)+sum(Qtfy4) as zjfy4,zjfy+zjfy2+zjfy3+zjfy4 as zjfy5,sum(jjfy) as jjfy1,sum(jjfy2) as jjfy12,sum(jjfy3) as jjfy13,sum(jjfy4) as jjfy14,jjfy1+jjfy12+jjfy13+jjfy14 as jjfy15,zjfy+jjfy1 as yjjf,zjfy2+jjfy12 as yjjf2,zjfy3+jjfy13 as yjjf3,zjfy4+jjfy14 as yjjf4,yjjf+yjjf2+yjjf3+yjjf4 as yjjf5 from S_CostBudget where ProInfo_Id=" + Global.projectID;
-                    c1 = c1 + " and CostType='1' and type='0'";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select sum(Sbgz) as Sbgz11,sum(Szgz) as Szgz11,sum(Zpsy) as Zpsy11,sum(Cl) as Cl11,sum(Cshyjg) as Cshyjg11,sum(Rldl) as Rldl11,sum(Lc) as Lc11,sum(Hy) as Hy11,sum(Gjhz) as Gjhz11,sum(Cb) as Cb11,sum(Lw) as Lw11,sum(Zjzx) as Zjzx11,sum(Qtfy) as Qtfy11,sum(Sbgz2) as Sbgz12,sum(Szgz2) as Szgz12,sum(Zpsy2) as Zpsy12,sum(Cl2) as Cl12,sum(Cshyjg2) as Cshyjg12,sum(Rldl2) as Rldl12,sum(Lc2) as Lc12,sum(Hy2) as Hy12,sum(Gjhz2) as Gjhz12,sum(Cb2) as Cb12,sum(Lw2) as Lw12,sum(Zjzx2) as Zjzx12,sum(Qtfy2) as Qtfy12,sum(Sbgz3) as Sbgz13,sum(Szgz3) as Szgz13,sum(Zpsy3) as Zpsy13,sum(Cl3) as Cl13,sum(Cshyjg3) as Cshyjg13,sum(Rldl3) as Rldl13,sum(Lc3) as Lc13,sum(Hy3) as Hy13,sum(Gjhz3) as Gjhz13,sum(Cb3) as Cb13,sum(Lw3) as Lw13,sum(Zjzx3) as Zjzx13,sum(Qtfy3) as Qtfy13,sum(Sbgz4) as Sbgz14,sum(Szgz4) as Szgz14,sum(Zpsy4) as Zpsy14,sum(Cl4) as Cl14,sum(Cshyjg4) as Cshyjg14,sum(Rldl4) as Rldl14,sum(Lc4) as Lc14,sum(Hy4) as Hy14,sum(Gjhz4) as Gjhz14,sum(Cb4) as Cb14,sum(Lw4) as Lw14,sum(Zjzx4) as Zjzx14,sum(Qtfy4) as Qtfy14,sum(Sbgz)+sum(Sbgz2)+sum(Sbgz3)+sum(Sbgz4) as Sbgz5,sum(Szgz)+sum(Szgz2)+sum(Szgz3)+sum(Szgz4) as Szgz5,sum(Zpsy)+sum(Zpsy2)+sum(Zpsy3)+sum(Zpsy4) as Zpsy5,sum(Cl)+sum(Cl2)+sum(Cl3)+sum(Cl4) as Cl5,sum(Cshyjg)+sum(Cshyjg2)+sum(Cshyjg3)+sum(Cshyjg4) as Cshyjg5,sum(Rldl)+sum(Rldl2)+sum(Rldl3)+sum(Rldl4) as Rldl5,sum(Lc)+sum(Lc2)+sum(Lc3)+sum(Lc4) as Lc5,sum(Hy)+sum(Hy2)+sum(Hy3)+sum(Hy4) as Hy5,sum(Gjhz)+sum(Gjhz2)+sum(Gjhz3)+sum(Gjhz4) as Gjhz5,sum(Cb)+sum(Cb2)+sum(Cb3)+sum(Cb4) as Cb5,sum(Lw)+sum(Lw2)+sum(Lw3)+sum(Lw4) as Lw5,sum(Zjzx)+sum(Zjzx2)+sum(Zjzx3)+sum(Zjzx4) as Zjzx5,sum(Qtfy)+sum(Qtfy2)+sum(Qtfy3)+sum(Qtfy4) as Qtfy5,sum(Sbgz)+sum(Szgz)+sum(Zpsy) as sbf,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2) as sbf2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3) as sbf3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4) as sbf4,sbf+sbf2+sbf3+sbf4 as sbf5,sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2)+sum(Cl2)+sum(Cshyjg2)+sum(Rldl2)+sum(Lc2)+sum(Hy2)+sum(Gjhz2)+sum(Cb2)+sum(Lw2)+sum(Zjzx2)+sum(Qtfy2) as zjfy2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3)+sum(Cl3)+sum(Cshyjg3)+sum(Rldl3)+sum(Lc3)+sum(Hy3)+sum(Gjhz3)+sum(Cb3)+sum(Lw3)+sum(Zjzx3)+sum(Qtfy3) as zjfy3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4)+sum(Cl4)+sum(Cshyjg4)+sum(Rldl4)+sum(Lc4)+sum(Hy4)+sum(Gjhz4)+sum(Cb4)+sum(Lw4)+sum(Zjzx4)+sum(Qtfy4) as zjfy4,zjfy+zjfy2+zjfy3+zjfy4 as zjfy5,sum(jjfy) as jjfy1,sum(jjfy2) as jjfy12,sum(jjfy3) as jjfy13,sum(jjfy4) as jjfy14,jjfy1+jjfy12+jjfy13+jjfy14 as jjfy15,zjfy+jjfy1 as yjjf,zjfy2+jjfy12 as yjjf2,zjfy3+jjfy13 as yjjf3,zjfy4+jjfy14 as yjjf4,yjjf+yjjf2+yjjf3+yjjf4 as yjjf5 from S_CostBudget where ProInfo_Id=" + Global.projectID;
+                    sql = sql + " and CostType='1' and type='0'";
+                    dt = dbo.DbExecuteDataTable(sql);
                     c = 24;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -1362,9 +1362,9 @@ namespace Special
                     }
                     dt.Dispose();
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 5, "63%" });
-                    c1 = "select sum(Sbgz) as Sbgz11,sum(Szgz) as Szgz11,sum(Zpsy) as Zpsy11,sum(Cl) as Cl11,sum(Cshyjg) as Cshyjg11,sum(Rldl) as Rldl11,sum(Lc) as Lc11,sum(Hy) as Hy11,sum(Gjhz) as Gjhz11,sum(Cb) as Cb11,sum(Lw) as Lw11,sum(Zjzx) as Zjzx11,sum(Qtfy) as Qtfy11,sum(Sbgz2) as Sbgz12,sum(Szgz2) as Szgz12,sum(Zpsy2) as Zpsy12,sum(Cl2) as Cl12,sum(Cshyjg2) as Cshyjg12,sum(Rldl2) as Rldl12,sum(Lc2) as Lc12,sum(Hy2) as Hy12,sum(Gjhz2) as Gjhz12,sum(Cb2) as Cb12,sum(Lw2) as Lw12,sum(Zjzx2) as Zjzx12,sum(Qtfy2) as Qtfy12,sum(Sbgz3) as Sbgz13,sum(Szgz3) as Szgz13,sum(Zpsy3) as Zpsy13,sum(Cl3) as Cl13,sum(Cshyjg3) as Cshyjg13,sum(Rldl3) as Rldl13,sum(Lc3) as Lc13,sum(Hy3) as Hy13,sum(Gjhz3) as Gjhz13,sum(Cb3) as Cb13,sum(Lw3) as Lw13,sum(Zjzx3) as Zjzx13,sum(Qtfy3) as Qtfy13,sum(Sbgz4) as Sbgz14,sum(Szgz4) as Szgz14,sum(Zpsy4) as Zpsy14,sum(Cl4) as Cl14,sum(Cshyjg4) as Cshyjg14,sum(Rldl4) as Rldl14,sum(Lc4) as Lc14,sum(Hy4) as Hy14,sum(Gjhz4) as Gjhz14,sum(Cb4) as Cb14,sum(Lw4) as Lw14,sum(Zjzx4) as Zjzx14,sum(Qtfy4) as Qtfy14,sum(Sbgz)+sum(Sbgz2)+sum(Sbgz3)+sum(Sbgz4) as Sbgz5,sum(Szgz)+sum(Szgz2)+sum(Szgz3)+sum(Szgz4) as Szgz5,sum(Zpsy)+sum(Zpsy2)+sum(Zpsy3)+sum(Zpsy4) as Zpsy5,sum(Cl)+sum(Cl2)+sum(Cl3)+sum(Cl4) as Cl5,sum(Cshyjg)+sum(Cshyjg2)+sum(Cshyjg3)+sum(Cshyjg4) as Cshyjg5,sum(Rldl)+sum(Rldl2)+sum(Rldl3)+sum(Rldl4) as Rldl5,sum(Lc)+sum(Lc2)+sum(Lc3)+sum(Lc4) as Lc5,sum(Hy)+sum(Hy2)+sum(Hy3)+sum(Hy4) as Hy5,sum(Gjhz)+sum(Gjhz2)+sum(Gjhz3)+sum(Gjhz4) as Gjhz5,sum(Cb)+sum(Cb2)+sum(Cb3)+sum(Cb4) as Cb5,sum(Lw)+sum(Lw2)+sum(Lw3)+sum(Lw4) as Lw5,sum(Zjzx)+sum(Zjzx2)+sum(Zjzx3)+sum(Zjzx4) as Zjzx5,sum(Qtfy)+sum(Qtfy2)+sum(Qtfy3)+sum(Qtfy4) as Qtfy5,sum(Sbgz)+sum(Szgz)+sum(Zpsy) as sbf,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2) as sbf2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3) as sbf3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4) as sbf4,sbf+sbf2+sbf3+sbf4 as sbf5,sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2)+sum(Cl2)+sum(Cshyjg2)+sum(Rldl2)+sum(Lc2)+sum(Hy2)+sum(Gjhz2)+sum(Cb2)+sum(Lw2)+sum(Zjzx2)+sum(Qtfy2) as zjfy2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3)+sum(Cl3)+sum(Cshyjg3)+sum(Rldl3)+sum(Lc3)+sum(Hy3)+sum(Gjhz3)+sum(Cb3)+sum(Lw3)+sum(Zjzx3)+sum(Qtfy3) as zjfy3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4)+sum(Cl4)+sum(Cshyjg4)+sum(Rldl4)+sum(Lc4)+sum(Hy4)+sum(Gjhz4)+sum(Cb4)+sum(Lw4)+sum(Zjzx4)+sum(Qtfy4) as zjfy4,zjfy+zjfy2+zjfy3+zjfy4 as zjfy5,sum(jjfy) as jjfy1,sum(jjfy2) as jjfy12,sum(jjfy3) as jjfy13,sum(jjfy4) as jjfy14,jjfy1+jjfy12+jjfy13+jjfy14 as jjfy15,zjfy+jjfy1 as yjjf,zjfy2+jjfy12 as yjjf2,zjfy3+jjfy13 as yjjf3,zjfy4+jjfy14 as yjjf4,yjjf+yjjf2+yjjf3+yjjf4 as yjjf5 from S_CostBudget where ProInfo_Id=" + Global.projectID;
-                    c1 = c1 + " and CostType='2' and type='0'";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select sum(Sbgz) as Sbgz11,sum(Szgz) as Szgz11,sum(Zpsy) as Zpsy11,sum(Cl) as Cl11,sum(Cshyjg) as Cshyjg11,sum(Rldl) as Rldl11,sum(Lc) as Lc11,sum(Hy) as Hy11,sum(Gjhz) as Gjhz11,sum(Cb) as Cb11,sum(Lw) as Lw11,sum(Zjzx) as Zjzx11,sum(Qtfy) as Qtfy11,sum(Sbgz2) as Sbgz12,sum(Szgz2) as Szgz12,sum(Zpsy2) as Zpsy12,sum(Cl2) as Cl12,sum(Cshyjg2) as Cshyjg12,sum(Rldl2) as Rldl12,sum(Lc2) as Lc12,sum(Hy2) as Hy12,sum(Gjhz2) as Gjhz12,sum(Cb2) as Cb12,sum(Lw2) as Lw12,sum(Zjzx2) as Zjzx12,sum(Qtfy2) as Qtfy12,sum(Sbgz3) as Sbgz13,sum(Szgz3) as Szgz13,sum(Zpsy3) as Zpsy13,sum(Cl3) as Cl13,sum(Cshyjg3) as Cshyjg13,sum(Rldl3) as Rldl13,sum(Lc3) as Lc13,sum(Hy3) as Hy13,sum(Gjhz3) as Gjhz13,sum(Cb3) as Cb13,sum(Lw3) as Lw13,sum(Zjzx3) as Zjzx13,sum(Qtfy3) as Qtfy13,sum(Sbgz4) as Sbgz14,sum(Szgz4) as Szgz14,sum(Zpsy4) as Zpsy14,sum(Cl4) as Cl14,sum(Cshyjg4) as Cshyjg14,sum(Rldl4) as Rldl14,sum(Lc4) as Lc14,sum(Hy4) as Hy14,sum(Gjhz4) as Gjhz14,sum(Cb4) as Cb14,sum(Lw4) as Lw14,sum(Zjzx4) as Zjzx14,sum(Qtfy4) as Qtfy14,sum(Sbgz)+sum(Sbgz2)+sum(Sbgz3)+sum(Sbgz4) as Sbgz5,sum(Szgz)+sum(Szgz2)+sum(Szgz3)+sum(Szgz4) as Szgz5,sum(Zpsy)+sum(Zpsy2)+sum(Zpsy3)+sum(Zpsy4) as Zpsy5,sum(Cl)+sum(Cl2)+sum(Cl3)+sum(Cl4) as Cl5,sum(Cshyjg)+sum(Cshyjg2)+sum(Cshyjg3)+sum(Cshyjg4) as Cshyjg5,sum(Rldl)+sum(Rldl2)+sum(Rldl3)+sum(Rldl4) as Rldl5,sum(Lc)+sum(Lc2)+sum(Lc3)+sum(Lc4) as Lc5,sum(Hy)+sum(Hy2)+sum(Hy3)+sum(Hy4) as Hy5,sum(Gjhz)+sum(Gjhz2)+sum(Gjhz3)+sum(Gjhz4) as Gjhz5,sum(Cb)+sum(Cb2)+sum(Cb3)+sum(Cb4) as Cb5,sum(Lw)+sum(Lw2)+sum(Lw3)+sum(Lw4) as Lw5,sum(Zjzx)+sum(Zjzx2)+sum(Zjzx3)+sum(Zjzx4) as Zjzx5,sum(Qtfy)+sum(Qtfy2)+sum(Qtfy3)+sum(Qtfy4) as Qtfy5,sum(Sbgz)+sum(Szgz)+sum(Zpsy) as sbf,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2) as sbf2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3) as sbf3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4) as sbf4,sbf+sbf2+sbf3+sbf4 as sbf5,sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2)+sum(Cl2)+sum(Cshyjg2)+sum(Rldl2)+sum(Lc2)+sum(Hy2)+sum(Gjhz2)+sum(Cb2)+sum(Lw2)+sum(Zjzx2)+sum(Qtfy2) as zjfy2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3)+sum(Cl3)+sum(Cshyjg3)+sum(Rldl3)+sum(Lc3)+sum(Hy3)+sum(Gjhz3)+sum(Cb3)+sum(Lw3)+sum(Zjzx3)+sum(Qtfy3) as zjfy3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4)+sum(Cl4)+sum(Cshyjg4)+sum(Rldl4)+sum(Lc4)+sum(Hy4)+sum(Gjhz4)+sum(Cb4)+sum(Lw4)+sum(Zjzx4)+sum(Qtfy4) as zjfy4,zjfy+zjfy2+zjfy3+zjfy4 as zjfy5,sum(jjfy) as jjfy1,sum(jjfy2) as jjfy12,sum(jjfy3) as jjfy13,sum(jjfy4) as jjfy14,jjfy1+jjfy12+jjfy13+jjfy14 as jjfy15,zjfy+jjfy1 as yjjf,zjfy2+jjfy12 as yjjf2,zjfy3+jjfy13 as yjjf3,zjfy4+jjfy14 as yjjf4,yjjf+yjjf2+yjjf3+yjjf4 as yjjf5 from S_CostBudget where ProInfo_Id=" + Global.projectID;
+                    sql = sql + " and CostType='2' and type='0'";
+                    dt = dbo.DbExecuteDataTable(sql);
                     c = 48;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -1473,8 +1473,8 @@ namespace Special
                     sbsWord.InsertValue("qt11", Convert.ToString(yjjf4));
                     #endregion
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 5, "68%" });
-                    c1 = "select  Whether1,Whether2,Whether3  from S_Announce where ProInfo_Id =" + Global.projectID + "  and type='1'";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select  Whether1,Whether2,Whether3  from S_Announce where ProInfo_Id =" + Global.projectID + "  and type='1'";
+                    dt = dbo.DbExecuteDataTable(sql);
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         sbsWord.InsertValue("qt101", dt.Rows[0]["Whether1"].ToString());
@@ -1483,8 +1483,8 @@ namespace Special
                     }
                     dt.Dispose();
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 4, "72%" });
-                    c1 = "select  ZjName1,GjCompany1,HbSake1,ZjName2,GjCompany2,HbSake2,CompanyName,HbSake from S_ResponsibleInfo where ProInfo_Id =" + Global.projectID + "  and type='1'";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select  ZjName1,GjCompany1,HbSake1,ZjName2,GjCompany2,HbSake2,CompanyName,HbSake from S_ResponsibleInfo where ProInfo_Id =" + Global.projectID + "  and type='1'";
+                    dt = dbo.DbExecuteDataTable(sql);
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         sbsWord.InsertValue("zjxm1b1", dt.Rows[0]["ZjName1"].ToString());
@@ -1498,8 +1498,8 @@ namespace Special
                     }
                     dt.Dispose();
                     this.Invoke(new IncreaseHandle(myIncrease), new object[] { 1, "73%" });
-                    c1 = "select  JdName1,JdName2,JdName3,JdName4,JdName5,JdName6,JdName7,JdName8,ZmFile1,ZmFile2,ZmFile3,ZmFile4,ZmFile5,ZmFile6,ZmFile7,ZmFile8 from K_ResponsibleInfo where ProInfo_Id =" + Global.projectID + "  and type='1'";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select  JdName1,JdName2,JdName3,JdName4,JdName5,JdName6,JdName7,JdName8,ZmFile1,ZmFile2,ZmFile3,ZmFile4,ZmFile5,ZmFile6,ZmFile7,ZmFile8 from K_ResponsibleInfo where ProInfo_Id =" + Global.projectID + "  and type='1'";
+                    dt = dbo.DbExecuteDataTable(sql);
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         sbsWord.InsertValue("jdxx11b2", dt.Rows[0]["JdName1"].ToString());
@@ -1520,8 +1520,8 @@ namespace Special
                         sbsWord.InsertValue("jdxx82b2", dt.Rows[0]["ZmFile8"].ToString());
                     }
                     dt.Dispose();
-                    c1 = "select pf.LeaderUnit_Id,f.unitname as dwmc12,f.ZzjgDm,f.SzAddress,da.title as szdq12,f.ZGBMName as sjzgbm12,f.Postalcode,f.Telephone,f.Clsj,f.Czhm,f.Khyh,f.Khmc,f.Tszh,f.UnitXz,f.Dm1,f.Dm2,f.IsGwy,f.Is211,jp.PeopleName as frxm12,jp.Sex as frxb12,jp.Degree as frzgxw12,jp.Birthday as frcsrq12,jp.Position1 as frzc12,jp.Specialty as frcszy12,jp.MobileTelephone as fryddh12,jp.Phone as frgddh12,jp.Email as frdzxx12,jp.Fax as frczhm12,jp.Zjhm as frzjhm12,jp.Zjlx as frzjlx12,gl.PeopleName as zzxm12,gl.Sex as zzxb12,gl.Degree as zzzgxw12,gl.Birthday as zzcsrq12,gl.Position1 as zzzc12,gl.Specialty as zzcszy12,gl.MobileTelephone as zzyddh12,gl.Phone as zzgddh12,gl.Email as zzdzxx12,gl.Fax as zzczhm12,gl.Zjhm as zzzjhm12,gl.Zjlx as zzzjlx12,bs.PeopleName as cwxm12,bs.Sex as cwxb12,bs.Degree as cwzgxw12,bs.Birthday as cwcsrq12,bs.Position1 as cwzc12,bs.Specialty as cwcszy12,bs.MobileTelephone as cwyddh12,bs.Phone as cwgddh12,bs.Email as cwdzxx12,bs.Fax as cwczhm12,bs.Zjhm as cwzjhm12,bs.Zjlx as cwzjlx12 from ((((K_ProFbInfo pf left join S_UnitInfo f on f.auto_id=pf.LeaderUnit_Id) left join S_DIC_Area da on da.auto_id=f.Area_Id)  left join s_people jp on f.Juridicalperson_Id=jp.auto_id ) left join s_people gl on f.Groupleader_Id=gl.auto_id) left join s_people bs on f.Bursar_Id=bs.auto_id  where pf.LeaderUnit_Id <>" + unitID + " and pf.ProInfo_Id=" + Global.projectID + " order by pf.auto_id asc";
-                    dt = dbo.DbExecuteDataTable(c1);
+                    sql = "select pf.LeaderUnit_Id,f.unitname as dwmc12,f.ZzjgDm,f.SzAddress,da.title as szdq12,f.ZGBMName as sjzgbm12,f.Postalcode,f.Telephone,f.Clsj,f.Czhm,f.Khyh,f.Khmc,f.Tszh,f.UnitXz,f.Dm1,f.Dm2,f.IsGwy,f.Is211,jp.PeopleName as frxm12,jp.Sex as frxb12,jp.Degree as frzgxw12,jp.Birthday as frcsrq12,jp.Position1 as frzc12,jp.Specialty as frcszy12,jp.MobileTelephone as fryddh12,jp.Phone as frgddh12,jp.Email as frdzxx12,jp.Fax as frczhm12,jp.Zjhm as frzjhm12,jp.Zjlx as frzjlx12,gl.PeopleName as zzxm12,gl.Sex as zzxb12,gl.Degree as zzzgxw12,gl.Birthday as zzcsrq12,gl.Position1 as zzzc12,gl.Specialty as zzcszy12,gl.MobileTelephone as zzyddh12,gl.Phone as zzgddh12,gl.Email as zzdzxx12,gl.Fax as zzczhm12,gl.Zjhm as zzzjhm12,gl.Zjlx as zzzjlx12,bs.PeopleName as cwxm12,bs.Sex as cwxb12,bs.Degree as cwzgxw12,bs.Birthday as cwcsrq12,bs.Position1 as cwzc12,bs.Specialty as cwcszy12,bs.MobileTelephone as cwyddh12,bs.Phone as cwgddh12,bs.Email as cwdzxx12,bs.Fax as cwczhm12,bs.Zjhm as cwzjhm12,bs.Zjlx as cwzjlx12 from ((((K_ProFbInfo pf left join S_UnitInfo f on f.auto_id=pf.LeaderUnit_Id) left join S_DIC_Area da on da.auto_id=f.Area_Id)  left join s_people jp on f.Juridicalperson_Id=jp.auto_id ) left join s_people gl on f.Groupleader_Id=gl.auto_id) left join s_people bs on f.Bursar_Id=bs.auto_id  where pf.LeaderUnit_Id <>" + unitID + " and pf.ProInfo_Id=" + Global.projectID + " order by pf.auto_id asc";
+                    dt = dbo.DbExecuteDataTable(sql);
                     submitYear = 4;
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -1591,8 +1591,8 @@ namespace Special
                             sbsWord.InsertCell(submitYear + i, 27, 3, dt.Rows[i]["cwzjhm12"].ToString());
                             sbsWord.InsertCell(submitYear + i, 27, 5, dt.Rows[i]["cwzjlx12"].ToString());
 
-                            c1 = "select ProNumber,ProName,IsLeader,IsAcceptance from S_BearProject where ProInfo_Id=" + Global.projectID + " and unit_id =" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and type1='2'";
-                            dt1 = dbo.DbExecuteDataTable(c1);
+                            sql = "select ProNumber,ProName,IsLeader,IsAcceptance from S_BearProject where ProInfo_Id=" + Global.projectID + " and unit_id =" + dt.Rows[i]["LeaderUnit_Id"].ToString() + " and type1='2'";
+                            dt1 = dbo.DbExecuteDataTable(sql);
                             if (dt1 != null && dt1.Rows.Count > 0)
                             {
                                 if (dt1.Rows.Count > 1)
