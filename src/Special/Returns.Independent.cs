@@ -32,7 +32,7 @@ namespace Special
                 DataTable dt = null;
                 DataTable dts = null;
                 string sql = "□";
-                string l = "□";
+                string sqlBase = "□";
                 WordUtil mywordUtil = new WordUtil();
 
                 bool isok = true;
@@ -114,30 +114,30 @@ namespace Special
 
                         mywordUtil.InsertValue("cjdwsl11", Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["UnitSum"].ToString())) + 1));
                         mywordUtil.InsertValue("ktmj11", "■");
-                        string c1 = "";
+                        string researchTime = "";
                         bsgm = Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["BeginYear"].ToString()));
                         sxnx = Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["EndYear"].ToString()));
-                        c1 = Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["BeginMonth"].ToString())));
-                        int ys = sxnx - bsgm;
-                        if (Convert.ToInt32(c1) < 0)
+                        researchTime = Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["EndMonth"].ToString())) - Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["BeginMonth"].ToString())));
+                        int years = sxnx - bsgm;
+                        if (Convert.ToInt32(researchTime) < 0)
                         {
-                            c1 = Convert.ToString(Convert.ToInt32(c1) + 12);
-                            ys--;
+                            researchTime = Convert.ToString(Convert.ToInt32(researchTime) + 12);
+                            years--;
                         }
-                        if (c1 == "0")
+                        if (researchTime == "0")
                         {
-                            c1 = Convert.ToString(ys);
+                            researchTime = Convert.ToString(years);
                         }
-                        else if (c1 == "5" || c1 == "6")
+                        else if (researchTime == "5" || researchTime == "6")
                         {
-                            c1 = Convert.ToString(ys) + ".5";
+                            researchTime = Convert.ToString(years) + ".5";
                         }
-                        else if (c1 == "11")
+                        else if (researchTime == "11")
                         {
-                            c1 = Convert.ToString(ys + 1);
+                            researchTime = Convert.ToString(years + 1);
                         }
 
-                        mywordUtil.InsertValue("ktssqx11", c1);
+                        mywordUtil.InsertValue("ktssqx11", researchTime);
                         mywordUtil.InsertValue("qssjn11", dt.Rows[0]["BeginYear"].ToString());
                         mywordUtil.InsertValue("qssjy11", dt.Rows[0]["BeginMonth"].ToString());
                         mywordUtil.InsertValue("zzsjn11", dt.Rows[0]["EndYear"].ToString());
@@ -167,8 +167,8 @@ namespace Special
                         mywordUtil.InsertValue("KtrsSs", dt.Rows[0]["KtrsSs"].ToString());
                         mywordUtil.InsertValue("KtrsXs", dt.Rows[0]["KtrsXs"].ToString());
                         mywordUtil.InsertValue("KtrsOthers2", dt.Rows[0]["KtrsOthers2"].ToString());
-                        string c2 = Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["KtrsGj"].ToString())) + Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["KtrsZj"].ToString())) + Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["KtrsCj"].ToString())) + Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["KtrsOthers1"].ToString())));
-                        mywordUtil.InsertValue("cjfktrsz11", c2);
+                        string cjfktrsz = Convert.ToString(Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["KtrsGj"].ToString())) + Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["KtrsZj"].ToString())) + Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["KtrsCj"].ToString())) + Convert.ToInt32(mywordUtil.isNull(dt.Rows[0]["KtrsOthers1"].ToString())));
+                        mywordUtil.InsertValue("cjfktrsz11", cjfktrsz);
 
                         mywordUtil.InsertValue("Trrys", dt.Rows[0]["Trrys"].ToString());
                         mywordUtil.InsertValue("Zyynr", dt.Rows[0]["Zyynr"].ToString());
@@ -378,8 +378,8 @@ namespace Special
 
                     this.Invoke(new IncreaseHandle(myIncrease), 4, 23 + "%");
 
-                    l = "select tl.TaskNumber,tl.TaskName,ui.UnitName,p.PeopleName,tl.Target,tl.Yjnr,tl.Khzb,tl.Nodetime,tl.jfCost as Cost from (S_TaskList tl left join S_UnitInfo ui on ui.auto_id=tl.Unit_Id ) left join s_people p on p.auto_id=tl.People_Id where tl.ProInfo_Id="+Global.projectID+" and tl.unit_id ="+unitid;
-                    sql = l+" and tl.type=3 order by tl.TaskNumber";
+                    sqlBase = "select tl.TaskNumber,tl.TaskName,ui.UnitName,p.PeopleName,tl.Target,tl.Yjnr,tl.Khzb,tl.Nodetime,tl.jfCost as Cost from (S_TaskList tl left join S_UnitInfo ui on ui.auto_id=tl.Unit_Id ) left join s_people p on p.auto_id=tl.People_Id where tl.ProInfo_Id="+Global.projectID+" and tl.unit_id ="+unitid;
+                    sql = sqlBase+" and tl.type=3 order by tl.TaskNumber";
                     dt = db.DbExecuteDataTable(sql);
                     int i8 = 14;//表格编号
                     if (dt != null && dt.Rows.Count > 0)
@@ -415,8 +415,8 @@ namespace Special
                     dt.Dispose();
 
                     this.Invoke(new IncreaseHandle(myIncrease), 5, 28 + "%");
-                    l = "select p.PeopleName,p.Sex,p.Age,p.Position2,p.Specialty,ru.WorkTime,ui.UnitName,ru.Zrfg from (S_REL_UnitPeople ru left join S_People p on p.auto_id=ru.PeopleId) left join S_UnitInfo ui on ui.auto_id = ru.Unit_Id where ru.ProInfo_Id="+Global.projectID+" and ru.unit_id ="+unitid;
-                    sql = l+" and Rylb='1'";
+                    sqlBase = "select p.PeopleName,p.Sex,p.Age,p.Position2,p.Specialty,ru.WorkTime,ui.UnitName,ru.Zrfg from (S_REL_UnitPeople ru left join S_People p on p.auto_id=ru.PeopleId) left join S_UnitInfo ui on ui.auto_id = ru.Unit_Id where ru.ProInfo_Id="+Global.projectID+" and ru.unit_id ="+unitid;
+                    sql = sqlBase+" and Rylb='1'";
                     dt = db.DbExecuteDataTable(sql);
                     int i10 = 19;
                     if (dt != null && dt.Rows.Count > 0)
@@ -469,7 +469,7 @@ namespace Special
 
                     
                     sql = "select f.LeaderUnit_Id,ui.UnitName from S_ProjectInfo f left join S_UnitInfo ui on ui.auto_id=f.LeaderUnit_Id where f.auto_id="+Global.projectID;
-                    l="select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
+                    sqlBase="select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
                     dt = db.DbExecuteDataTable(sql);
                     int i12 = 25;
                     if (dt != null && dt.Rows.Count > 0)
@@ -484,25 +484,25 @@ namespace Special
                         mywordUtil.InsertCell(i12, 5 + dt.Rows.Count + 2, 1, "地方财政资金小计");
                         mywordUtil.InsertCell(i12, 5 + (dt.Rows.Count + 2) * 2, 1, "单位自筹资金小计");
                         mywordUtil.InsertCell(i12, 5 + (dt.Rows.Count + 2) * 3, 1, "其他经费来源小计");
-                        sql = l + " and type='0'";
+                        sql = sqlBase + " and type='0'";
                         dts = db.DbExecuteDataTable(sql);
                         string countAll1 = "0";
                         if (dts != null && dts.Rows.Count > 0)
                         {
-                                   sql = l + " and LyType='1' and type='0'";
+                                   sql = sqlBase + " and LyType='1' and type='0'";
                                    countAll1 = db.DbExecuteScalar(sql);
                                    mywordUtil.InsertCell(i12, 5, 2, countAll1);
-                                   sql = l +" and LyType='2' and type='0'";
+                                   sql = sqlBase +" and LyType='2' and type='0'";
                                    countAll1 = db.DbExecuteScalar(sql);
                                    mywordUtil.InsertCell(i12, 5 + dt.Rows.Count + 2, 2, countAll1);
-                                   sql = l + " and LyType='3' and type='0'";
+                                   sql = sqlBase + " and LyType='3' and type='0'";
                                    countAll1 = db.DbExecuteScalar(sql);
                                    mywordUtil.InsertCell(i12, 5 + (dt.Rows.Count + 2) * 2, 2, countAll1);
-                                   sql = l + " and LyType='4' and type='0'";
+                                   sql = sqlBase + " and LyType='4' and type='0'";
                                    countAll1 = db.DbExecuteScalar(sql);
                                    mywordUtil.InsertCell(i12, 5 + (dt.Rows.Count + 2) * 3, 2, countAll1);
 
-                            sql = l +" and type='0'";
+                            sql = sqlBase +" and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i12, 2 , 2, countAll1);
                         }
@@ -515,20 +515,20 @@ namespace Special
                             mywordUtil.InsertCell(i12, 6 + i13 + dt.Rows.Count + 2, 1, dt.Rows[i13]["UnitName"].ToString());
                             mywordUtil.InsertCell(i12, 6 + i13 + (dt.Rows.Count + 2) * 2, 1, dt.Rows[i13]["UnitName"].ToString());
                             mywordUtil.InsertCell(i12, 6 + i13 + (dt.Rows.Count + 2) * 3, 1, dt.Rows[i13]["UnitName"].ToString());
-                            sql = l + " and type='0'";
+                            sql = sqlBase + " and type='0'";
                             dts = db.DbExecuteDataTable(sql);
                             if (dts != null && dts.Rows.Count > 0)
                             {
-                                        sql = l + " and UnitInfo_Id=" + dt.Rows[i13]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
+                                        sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i13]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
                                         countAll1 = db.DbExecuteScalar(sql);
                                         mywordUtil.InsertCell(i12, 6 + i13, 2, countAll1);
-                                        sql = l + " and UnitInfo_Id=" + dt.Rows[i13]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
+                                        sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i13]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
                                         countAll1 = db.DbExecuteScalar(sql);
                                         mywordUtil.InsertCell(i12, 6 + i13 + (dt.Rows.Count + 2), 2, countAll1);
-                                        sql = l + " and UnitInfo_Id=" + dt.Rows[i13]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
+                                        sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i13]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
                                         countAll1 = db.DbExecuteScalar(sql);
                                         mywordUtil.InsertCell(i12, 6 + i13 + (dt.Rows.Count + 2) * 2, 2, countAll1);
-                                        sql = l + " and UnitInfo_Id=" + dt.Rows[i13]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
+                                        sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i13]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
                                         countAll1 = db.DbExecuteScalar(sql);
                                         mywordUtil.InsertCell(i12, 6 + i13 + (dt.Rows.Count + 2) * 3, 2, countAll1);
                             }
@@ -600,7 +600,7 @@ namespace Special
                         mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 1, "2、地方财政资金");
                         mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 1, "3、单位自筹资金");
                         mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 1, "4、其他经费来源");
-                        l="select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
+                        sqlBase="select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
                         string countAll1 = "0";
                         int i19 = 0;
                         for (; i19 < dt.Rows.Count; )
@@ -609,132 +609,132 @@ namespace Special
                             mywordUtil.InsertCell(i21, 7 + i19 + dt.Rows.Count + 1, 1, dt.Rows[i19]["UnitName"].ToString());
                             mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 1, dt.Rows[i19]["UnitName"].ToString());
                             mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 1, dt.Rows[i19]["UnitName"].ToString());
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19, 3, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1), 3, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 3, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 3, countAll1);
                                 if(sxnx-bsgm==1)
                                 {
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19, 4, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1), 4, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 4, countAll1);
 
                                 }
                                 else if(sxnx-bsgm==2)
                                 {
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19, 4, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1), 4, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 4, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19, 5, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1), 5, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 5, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 5, countAll1);
                                 }
                                 else if(sxnx-bsgm==3)
                                 {
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19, 4, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1), 4, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 4, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19, 5, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1), 5, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 5, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 5, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19, 6, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1), 6, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 6, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 6, countAll1);
                                 }
-                                sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
+                                sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
                                 countAll1 = db.DbExecuteScalar(sql);
                                 mywordUtil.InsertCell(i21, 7 + i19, 2, countAll1);
-                                sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
+                                sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
                                 countAll1 = db.DbExecuteScalar(sql);
                                 mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1), 2, countAll1);
-                                sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
+                                sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
                                 countAll1 = db.DbExecuteScalar(sql);
                                 mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 2, 2, countAll1);
-                                sql = l + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
+                                sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i19]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
                                 countAll1 = db.DbExecuteScalar(sql);
                                 mywordUtil.InsertCell(i21, 7 + i19 + (dt.Rows.Count + 1) * 3, 2, countAll1);
                             
@@ -742,139 +742,139 @@ namespace Special
                             i19++;
                         }
                         mywordUtil.InsertCell(i21, 3, 3, Convert.ToString(bsgm) + "年度");
-                        sql = l +" and costyear='"+bsgm+"' and type='0'";
+                        sql = sqlBase +" and costyear='"+bsgm+"' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 4, 3, countAll1);
-                        sql = l + " and costyear='"+bsgm+"' and LyType='1' and type='0'";
+                        sql = sqlBase + " and costyear='"+bsgm+"' and LyType='1' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 6, 3, countAll1);
-                        sql = l + " and costyear='"+bsgm+"' and LyType='2' and type='0'";
+                        sql = sqlBase + " and costyear='"+bsgm+"' and LyType='2' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 3, countAll1);
-                        sql = l + " and costyear='"+bsgm+"' and LyType='3' and type='0'";
+                        sql = sqlBase + " and costyear='"+bsgm+"' and LyType='3' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 3, countAll1);
-                        sql = l + " and costyear='"+bsgm+"' and LyType='4' and type='0'";
+                        sql = sqlBase + " and costyear='"+bsgm+"' and LyType='4' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 3, countAll1);
                         if(sxnx-bsgm==1)
                         {
                          mywordUtil.InsertCell(i21, 3, 4, Convert.ToString(sxnx) + "年度");
-                            sql = l + " and costyear='"+sxnx+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 4, 4, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6, 4, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 4, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 4, countAll1);
                         }
                         else if(sxnx-bsgm==2)
                         {
                             mywordUtil.InsertCell(i21, 3, 4, Convert.ToString(bsgm+1) + "年度");
-                            sql = l + " and costyear='"+(bsgm+1)+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 4, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 4, countAll1);
                             mywordUtil.InsertCell(i21, 3, 5, Convert.ToString(sxnx) + "年度");
-                            sql = l + " and costyear='"+sxnx+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 4, 5, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6, 5, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 5, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 5, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 5, countAll1);
                         }
                         else if(sxnx-bsgm==3)
                         {
                             mywordUtil.InsertCell(i21, 3, 4, Convert.ToString(bsgm+1) + "年度");
-                            sql = l + " and costyear='"+(bsgm+1)+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 4, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 4, countAll1);
                             mywordUtil.InsertCell(i21, 3, 5, Convert.ToString(bsgm+2) + "年度");
-                            sql = l + " and costyear='"+(bsgm+2)+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 4, 5, countAll1);
-                            sql = l + " and costyear='"+(bsgm+2)+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6, 5, countAll1);
-                            sql = l + " and costyear='"+(bsgm+2)+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 5, countAll1);
-                            sql = l + " and costyear='"+(bsgm+2)+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 5, countAll1);
-                            sql = l + " and costyear='"+(bsgm+2)+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 5, countAll1);
                             mywordUtil.InsertCell(i21, 3, 6, Convert.ToString(sxnx) + "年度");
-                            sql = l + " and costyear='"+(sxnx)+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+(sxnx)+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 4, 6, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6, 6, countAll1);
-                            sql = l + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 6, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 6, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 6, countAll1);
                         }
-                        sql = l + " and LyType='1' and type='0'";
+                        sql = sqlBase + " and LyType='1' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 6, 2, countAll1);
-                        sql = l + " and LyType='2' and type='0'";
+                        sql = sqlBase + " and LyType='2' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 6 + dt.Rows.Count + 1, 2, countAll1);
-                        sql = l + " and LyType='3' and type='0'";
+                        sql = sqlBase + " and LyType='3' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 2, 2, countAll1);
-                        sql = l + " and LyType='4' and type='0'";
+                        sql = sqlBase + " and LyType='4' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 6 + (dt.Rows.Count + 1) * 3, 2, countAll1);
-                        sql = l + " and type='0'";
+                        sql = sqlBase + " and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i21, 4, 2, countAll1);
                     }
@@ -891,7 +891,7 @@ namespace Special
                         mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 1, "2、地方财政资金");
                         mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 1, "3、单位自筹资金");
                         mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 1, "4、其他经费来源");
-                        l="select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
+                        sqlBase="select sum(Cost) as cost  from S_CostAnalyze where ProInfo_Id= " + Global.projectID;
                         string countAll1 = "0";
                         int i20 = 0;
                         for (; i20 < dt.Rows.Count; )
@@ -900,271 +900,271 @@ namespace Special
                             mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 1, dt.Rows[i20]["UnitName"].ToString());
                             mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 1, dt.Rows[i20]["UnitName"].ToString());
                             mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 1, dt.Rows[i20]["UnitName"].ToString());
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20, 3, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 3, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 3, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+bsgm+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 3, countAll1);
                                 if(sxnx-bsgm==1)
                                 {
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20, 4, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 4, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 4, countAll1);
 
                                 }
                                 else if(sxnx-bsgm==2)
                                 {
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20, 4, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 4, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 4, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20, 5, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 5, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 5, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 5, countAll1);
                                 }
                                 else if(sxnx-bsgm==3)
                                 {
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20, 4, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 4, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 4, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20, 5, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 5, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 5, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(bsgm+2)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 5, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20, 6, countAll1);
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 6, countAll1);
 
 
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 6, countAll1);
-                                    sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
+                                    sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
                                     countAll1 = db.DbExecuteScalar(sql);
                                     mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 6, countAll1);
                                 }
                             
-                            sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
+                            sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 7 + i20, 2, countAll1);
-                            sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
+                            sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 7 + i20 + dt.Rows.Count + 1, 2, countAll1);
-                            sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
+                            sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 2, 2, countAll1);
-                            sql = l + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
+                            sql = sqlBase + " and UnitInfo_Id=" + dt.Rows[i20]["LeaderUnit_Id"].ToString() + " and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 7 + i20 + (dt.Rows.Count + 1) * 3, 2, countAll1);
                             i20++;
                         }
                         mywordUtil.InsertCell(i22, 3, 3, Convert.ToString(bsgm) + "年度");
-                        sql = l +" and costyear='"+bsgm+"' and type='0'";
+                        sql = sqlBase +" and costyear='"+bsgm+"' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 4, 3, countAll1);
-                        sql = l + " and costyear='"+bsgm+"' and LyType='1' and type='0'";
+                        sql = sqlBase + " and costyear='"+bsgm+"' and LyType='1' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 6, 3, countAll1);
-                        sql = l + " and costyear='"+bsgm+"' and LyType='2' and type='0'";
+                        sql = sqlBase + " and costyear='"+bsgm+"' and LyType='2' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 3, countAll1);
-                        sql = l + " and costyear='"+bsgm+"' and LyType='3' and type='0'";
+                        sql = sqlBase + " and costyear='"+bsgm+"' and LyType='3' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 3, countAll1);
-                        sql = l + " and costyear='"+bsgm+"' and LyType='4' and type='0'";
+                        sql = sqlBase + " and costyear='"+bsgm+"' and LyType='4' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 3, countAll1);
                         if(sxnx-bsgm==1)
                         {
                             mywordUtil.InsertCell(i22, 3, 4, Convert.ToString(sxnx) + "年度");
-                            sql = l + " and costyear='"+sxnx+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 4, 4, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6, 4, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 4, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 4, countAll1);
                         }
                         else if(sxnx-bsgm==2)
                         {
                             mywordUtil.InsertCell(i22, 3, 4, Convert.ToString(bsgm+1) + "年度");
-                            sql = l + " and costyear='"+(bsgm+1)+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 4, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 4, countAll1);
                             mywordUtil.InsertCell(i22, 3, 5, Convert.ToString(sxnx) + "年度");
-                            sql = l + " and costyear='"+sxnx+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 4, 5, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6, 5, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 5, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 5, countAll1);
-                            sql = l + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+sxnx+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 5, countAll1);
                         }
                         else if(sxnx-bsgm==3)
                         {
                             mywordUtil.InsertCell(i22, 3, 4, Convert.ToString(bsgm+1) + "年度");
-                            sql = l + " and costyear='"+(bsgm+1)+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 4, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 4, countAll1);
-                            sql = l + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+1)+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 4, countAll1);
                             mywordUtil.InsertCell(i22, 3, 5, Convert.ToString(bsgm+2) + "年度");
-                            sql = l + " and costyear='"+(bsgm+2)+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 4, 5, countAll1);
-                            sql = l + " and costyear='"+(bsgm+2)+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6, 5, countAll1);
-                            sql = l + " and costyear='"+(bsgm+2)+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 5, countAll1);
-                            sql = l + " and costyear='"+(bsgm+2)+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 5, countAll1);
-                            sql = l + " and costyear='"+(bsgm+2)+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+(bsgm+2)+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 5, countAll1);
                             mywordUtil.InsertCell(i22, 3, 6, Convert.ToString(sxnx) + "年度");
-                            sql = l + " and costyear='"+(sxnx)+"' and type='0'";
+                            sql = sqlBase + " and costyear='"+(sxnx)+"' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 4, 6, countAll1);
-                            sql = l + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
+                            sql = sqlBase + " and costyear='"+(sxnx)+"' and LyType='1' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6, 6, countAll1);
-                            sql = l + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
+                            sql = sqlBase + " and costyear='"+(sxnx)+"' and LyType='2' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 6, countAll1);
-                            sql = l + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
+                            sql = sqlBase + " and costyear='"+(sxnx)+"' and LyType='3' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 6, countAll1);
-                            sql = l + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
+                            sql = sqlBase + " and costyear='"+(sxnx)+"' and LyType='4' and type='0'";
                             countAll1 = db.DbExecuteScalar(sql);
                             mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 6, countAll1);
                         }
-                        sql = l + " and LyType='1' and type='0'";
+                        sql = sqlBase + " and LyType='1' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 6, 2, countAll1);
-                        sql = l + " and LyType='2' and type='0'";
+                        sql = sqlBase + " and LyType='2' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 6 + dt.Rows.Count + 1, 2, countAll1);
-                        sql = l + " and LyType='3' and type='0'";
+                        sql = sqlBase + " and LyType='3' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 2, 2, countAll1);
-                        sql = l + " and LyType='4' and type='0'";
+                        sql = sqlBase + " and LyType='4' and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 6 + (dt.Rows.Count + 1) * 3, 2, countAll1);
-                        sql = l + " and type='0'";
+                        sql = sqlBase + " and type='0'";
                         countAll1 = db.DbExecuteScalar(sql);
                         mywordUtil.InsertCell(i22, 4, 2, countAll1);
                     }
@@ -1173,8 +1173,8 @@ namespace Special
                     mywordUtil.InsertValue("fktbh710",ktbh);
                     mywordUtil.InsertValue("fktmc710",ktmc);
                     int i18 = 27;
-                    l = "select sum(Sbgz) as Sbgz11,sum(Szgz) as Szgz11,sum(Zpsy) as Zpsy11,sum(Cl) as Cl11,sum(Cshyjg) as Cshyjg11,sum(Rldl) as Rldl11,sum(Lc) as Lc11,sum(Hy) as Hy11,sum(Gjhz) as Gjhz11,sum(Cb) as Cb11,sum(Lw) as Lw11,sum(Zjzx) as Zjzx11,sum(Qtfy) as Qtfy11,sum(Sbgz2) as Sbgz12,sum(Szgz2) as Szgz12,sum(Zpsy2) as Zpsy12,sum(Cl2) as Cl12,sum(Cshyjg2) as Cshyjg12,sum(Rldl2) as Rldl12,sum(Lc2) as Lc12,sum(Hy2) as Hy12,sum(Gjhz2) as Gjhz12,sum(Cb2) as Cb12,sum(Lw2) as Lw12,sum(Zjzx2) as Zjzx12,sum(Qtfy2) as Qtfy12,sum(Sbgz3) as Sbgz13,sum(Szgz3) as Szgz13,sum(Zpsy3) as Zpsy13,sum(Cl3) as Cl13,sum(Cshyjg3) as Cshyjg13,sum(Rldl3) as Rldl13,sum(Lc3) as Lc13,sum(Hy3) as Hy13,sum(Gjhz3) as Gjhz13,sum(Cb3) as Cb13,sum(Lw3) as Lw13,sum(Zjzx3) as Zjzx13,sum(Qtfy3) as Qtfy13,sum(Sbgz4) as Sbgz14,sum(Szgz4) as Szgz14,sum(Zpsy4) as Zpsy14,sum(Cl4) as Cl14,sum(Cshyjg4) as Cshyjg14,sum(Rldl4) as Rldl14,sum(Lc4) as Lc14,sum(Hy4) as Hy14,sum(Gjhz4) as Gjhz14,sum(Cb4) as Cb14,sum(Lw4) as Lw14,sum(Zjzx4) as Zjzx14,sum(Qtfy4) as Qtfy14,sum(Sbgz)+sum(Sbgz2)+sum(Sbgz3)+sum(Sbgz4) as Sbgz5,sum(Szgz)+sum(Szgz2)+sum(Szgz3)+sum(Szgz4) as Szgz5,sum(Zpsy)+sum(Zpsy2)+sum(Zpsy3)+sum(Zpsy4) as Zpsy5,sum(Cl)+sum(Cl2)+sum(Cl3)+sum(Cl4) as Cl5,sum(Cshyjg)+sum(Cshyjg2)+sum(Cshyjg3)+sum(Cshyjg4) as Cshyjg5,sum(Rldl)+sum(Rldl2)+sum(Rldl3)+sum(Rldl4) as Rldl5,sum(Lc)+sum(Lc2)+sum(Lc3)+sum(Lc4) as Lc5,sum(Hy)+sum(Hy2)+sum(Hy3)+sum(Hy4) as Hy5,sum(Gjhz)+sum(Gjhz2)+sum(Gjhz3)+sum(Gjhz4) as Gjhz5,sum(Cb)+sum(Cb2)+sum(Cb3)+sum(Cb4) as Cb5,sum(Lw)+sum(Lw2)+sum(Lw3)+sum(Lw4) as Lw5,sum(Zjzx)+sum(Zjzx2)+sum(Zjzx3)+sum(Zjzx4) as Zjzx5,sum(Qtfy)+sum(Qtfy2)+sum(Qtfy3)+sum(Qtfy4) as Qtfy5,sum(Sbgz)+sum(Szgz)+sum(Zpsy) as sbf,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2) as sbf2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3) as sbf3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4) as sbf4,sbf+sbf2+sbf3+sbf4 as sbf5,sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2)+sum(Cl2)+sum(Cshyjg2)+sum(Rldl2)+sum(Lc2)+sum(Hy2)+sum(Gjhz2)+sum(Cb2)+sum(Lw2)+sum(Zjzx2)+sum(Qtfy2) as zjfy2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3)+sum(Cl3)+sum(Cshyjg3)+sum(Rldl3)+sum(Lc3)+sum(Hy3)+sum(Gjhz3)+sum(Cb3)+sum(Lw3)+sum(Zjzx3)+sum(Qtfy3) as zjfy3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4)+sum(Cl4)+sum(Cshyjg4)+sum(Rldl4)+sum(Lc4)+sum(Hy4)+sum(Gjhz4)+sum(Cb4)+sum(Lw4)+sum(Zjzx4)+sum(Qtfy4) as zjfy4,zjfy+zjfy2+zjfy3+zjfy4 as zjfy5,sum(jjfy) as jjfy1,sum(jjfy2) as jjfy12,sum(jjfy3) as jjfy13,sum(jjfy4) as jjfy14,jjfy1+jjfy12+jjfy13+jjfy14 as jjfy15,zjfy+jjfy1 as yjjf,zjfy2+jjfy12 as yjjf2,zjfy3+jjfy13 as yjjf3,zjfy4+jjfy14 as yjjf4,yjjf+yjjf2+yjjf3+yjjf4 as yjjf5 from S_CostBudget where ProInfo_Id=" + Global.projectID;
-                    sql = l + " and CostType='0' and type='0'";
+                    sqlBase = "select sum(Sbgz) as Sbgz11,sum(Szgz) as Szgz11,sum(Zpsy) as Zpsy11,sum(Cl) as Cl11,sum(Cshyjg) as Cshyjg11,sum(Rldl) as Rldl11,sum(Lc) as Lc11,sum(Hy) as Hy11,sum(Gjhz) as Gjhz11,sum(Cb) as Cb11,sum(Lw) as Lw11,sum(Zjzx) as Zjzx11,sum(Qtfy) as Qtfy11,sum(Sbgz2) as Sbgz12,sum(Szgz2) as Szgz12,sum(Zpsy2) as Zpsy12,sum(Cl2) as Cl12,sum(Cshyjg2) as Cshyjg12,sum(Rldl2) as Rldl12,sum(Lc2) as Lc12,sum(Hy2) as Hy12,sum(Gjhz2) as Gjhz12,sum(Cb2) as Cb12,sum(Lw2) as Lw12,sum(Zjzx2) as Zjzx12,sum(Qtfy2) as Qtfy12,sum(Sbgz3) as Sbgz13,sum(Szgz3) as Szgz13,sum(Zpsy3) as Zpsy13,sum(Cl3) as Cl13,sum(Cshyjg3) as Cshyjg13,sum(Rldl3) as Rldl13,sum(Lc3) as Lc13,sum(Hy3) as Hy13,sum(Gjhz3) as Gjhz13,sum(Cb3) as Cb13,sum(Lw3) as Lw13,sum(Zjzx3) as Zjzx13,sum(Qtfy3) as Qtfy13,sum(Sbgz4) as Sbgz14,sum(Szgz4) as Szgz14,sum(Zpsy4) as Zpsy14,sum(Cl4) as Cl14,sum(Cshyjg4) as Cshyjg14,sum(Rldl4) as Rldl14,sum(Lc4) as Lc14,sum(Hy4) as Hy14,sum(Gjhz4) as Gjhz14,sum(Cb4) as Cb14,sum(Lw4) as Lw14,sum(Zjzx4) as Zjzx14,sum(Qtfy4) as Qtfy14,sum(Sbgz)+sum(Sbgz2)+sum(Sbgz3)+sum(Sbgz4) as Sbgz5,sum(Szgz)+sum(Szgz2)+sum(Szgz3)+sum(Szgz4) as Szgz5,sum(Zpsy)+sum(Zpsy2)+sum(Zpsy3)+sum(Zpsy4) as Zpsy5,sum(Cl)+sum(Cl2)+sum(Cl3)+sum(Cl4) as Cl5,sum(Cshyjg)+sum(Cshyjg2)+sum(Cshyjg3)+sum(Cshyjg4) as Cshyjg5,sum(Rldl)+sum(Rldl2)+sum(Rldl3)+sum(Rldl4) as Rldl5,sum(Lc)+sum(Lc2)+sum(Lc3)+sum(Lc4) as Lc5,sum(Hy)+sum(Hy2)+sum(Hy3)+sum(Hy4) as Hy5,sum(Gjhz)+sum(Gjhz2)+sum(Gjhz3)+sum(Gjhz4) as Gjhz5,sum(Cb)+sum(Cb2)+sum(Cb3)+sum(Cb4) as Cb5,sum(Lw)+sum(Lw2)+sum(Lw3)+sum(Lw4) as Lw5,sum(Zjzx)+sum(Zjzx2)+sum(Zjzx3)+sum(Zjzx4) as Zjzx5,sum(Qtfy)+sum(Qtfy2)+sum(Qtfy3)+sum(Qtfy4) as Qtfy5,sum(Sbgz)+sum(Szgz)+sum(Zpsy) as sbf,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2) as sbf2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3) as sbf3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4) as sbf4,sbf+sbf2+sbf3+sbf4 as sbf5,sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,sum(Sbgz2)+sum(Szgz2)+sum(Zpsy2)+sum(Cl2)+sum(Cshyjg2)+sum(Rldl2)+sum(Lc2)+sum(Hy2)+sum(Gjhz2)+sum(Cb2)+sum(Lw2)+sum(Zjzx2)+sum(Qtfy2) as zjfy2,sum(Sbgz3)+sum(Szgz3)+sum(Zpsy3)+sum(Cl3)+sum(Cshyjg3)+sum(Rldl3)+sum(Lc3)+sum(Hy3)+sum(Gjhz3)+sum(Cb3)+sum(Lw3)+sum(Zjzx3)+sum(Qtfy3) as zjfy3,sum(Sbgz4)+sum(Szgz4)+sum(Zpsy4)+sum(Cl4)+sum(Cshyjg4)+sum(Rldl4)+sum(Lc4)+sum(Hy4)+sum(Gjhz4)+sum(Cb4)+sum(Lw4)+sum(Zjzx4)+sum(Qtfy4) as zjfy4,zjfy+zjfy2+zjfy3+zjfy4 as zjfy5,sum(jjfy) as jjfy1,sum(jjfy2) as jjfy12,sum(jjfy3) as jjfy13,sum(jjfy4) as jjfy14,jjfy1+jjfy12+jjfy13+jjfy14 as jjfy15,zjfy+jjfy1 as yjjf,zjfy2+jjfy12 as yjjf2,zjfy3+jjfy13 as yjjf3,zjfy4+jjfy14 as yjjf4,yjjf+yjjf2+yjjf3+yjjf4 as yjjf5 from S_CostBudget where ProInfo_Id=" + Global.projectID;
+                    sql = sqlBase + " and CostType='0' and type='0'";
                     dt = db.DbExecuteDataTable(sql);
                     double z8 = 0, z9 = 0, z10 = 0, z22 = 0, z23 = 0;
                     if (dt != null && dt.Rows.Count > 0)
@@ -1274,7 +1274,7 @@ namespace Special
                     dt.Dispose();
 
                     this.Invoke(new IncreaseHandle(myIncrease), 5, 58 + "%");
-                    sql = l + " and CostType='1' and type='0'";
+                    sql = sqlBase + " and CostType='1' and type='0'";
                     dt = db.DbExecuteDataTable(sql);
                     int i14 = 24;
                     if (dt != null && dt.Rows.Count > 0)
@@ -1374,7 +1374,7 @@ namespace Special
                     dt.Dispose();
 
                     this.Invoke(new IncreaseHandle(myIncrease), 5, 63 + "%");
-                    sql = l + " and CostType='2' and type='0'";
+                    sql = sqlBase + " and CostType='2' and type='0'";
                     dt = db.DbExecuteDataTable(sql);
                     int i15 = 48;
                     if (dt != null && dt.Rows.Count > 0)
