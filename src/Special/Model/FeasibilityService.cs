@@ -272,7 +272,7 @@ namespace Special.Model
                 dr = db.DbExecuteDataTable(Sql);
                 if (dr != null && dr.Rows.Count > 0)
                 {
-                    dbudget = Convert.ToDouble(dr.Rows[0]["yjjf5"].ToString());
+                    dbudget = Convert.ToDouble(isnulltozero(dr.Rows[0]["yjjf5"].ToString()));
                 }
                 dr.Dispose();
                 Sql = "select sum(Sbgz)+sum(Szgz)+sum(Zpsy)+sum(Cl)+sum(Cshyjg)+sum(Rldl)+sum(Lc)+sum(Hy)+sum(Gjhz)+sum(Cb)+sum(Lw)+sum(Zjzx)+sum(Qtfy) as zjfy,";
