@@ -23,7 +23,7 @@ namespace Special
 
             if (Global.feasibilityType == "独立协作承担")
             {
-                this.Invoke((IncreaseHandle)myIncrease, 1, 1 + "%");
+                this.Invoke(myIncrease, 1, 1 + "%");
 
 
                 Special.Model.DataLink link = new Special.Model.DataLink();
@@ -53,7 +53,7 @@ namespace Special
                 string path2 = "";
 
                 path2 = ws.getQRCodePath();
-                this.Invoke((IncreaseHandle)myIncrease, 2, 3 + "%");
+                this.Invoke(myIncrease, 2, 3 + "%");
 
                 //这是WORD模板
                 string templatepath = Global.path + Global.SBStemplatePath;
@@ -74,7 +74,7 @@ namespace Special
                     DirectoryInfo directinfo = Directory.CreateDirectory(path);
                 }
                 path = path + "\\" + Global.pGUID + ".doc";
-                this.Invoke((IncreaseHandle)myIncrease, 2, 5 + "%");
+                this.Invoke(myIncrease, 2, 5 + "%");
                 wordUtil.CreateNewDocument(templatepath);
                 if (onOrOff)
                 {
@@ -87,7 +87,7 @@ namespace Special
 
                 wordUtil.InsertFooter(Global.pGUID + "  " + System.DateTime.Now.ToString());
 
-                this.Invoke((IncreaseHandle)myIncrease, 3, 8 + "%");
+                this.Invoke(myIncrease, 3, 8 + "%");
 
                 try
                 {
@@ -211,7 +211,7 @@ namespace Special
                     }
                     dt.Dispose();
 
-                    this.Invoke((IncreaseHandle)myIncrease, 2, 10 + "%");
+                    this.Invoke(myIncrease, 2, 10 + "%");
 
                     #region //承担单位情况
                     sqlCmd = "select f.unitname as dwmc12,f.ZzjgDm,f.SzAddress,da.title as szdq12,f.ZGBMName as sjzgbm12,f.Postalcode,f.Telephone,f.Clsj,f.Czhm,f.Khyh,f.Khmc,f.Tszh,f.UnitXz,f.Dm1,f.Dm2,f.IsGwy,f.Is211,jp.PeopleName as frxm12,jp.Sex as frxb12,jp.Degree as frzgxw12,jp.Birthday as frcsrq12,jp.Position1 as frzc12,jp.Specialty as frcszy12,jp.MobileTelephone as fryddh12,jp.Phone as frgddh12,jp.Email as frdzxx12,jp.Fax as frczhm12,jp.Zjhm as frzjhm12,jp.Zjlx as frzjlx12,gl.PeopleName as zzxm12,gl.Sex as zzxb12,gl.Degree as zzzgxw12,gl.Birthday as zzcsrq12,gl.Position1 as zzzc12,gl.Specialty as zzcszy12,gl.MobileTelephone as zzyddh12,gl.Phone as zzgddh12,gl.Email as zzdzxx12,gl.Fax as zzczhm12,gl.Zjhm as zzzjhm12,gl.Zjlx as zzzjlx12,bs.PeopleName as cwxm12,bs.Sex as cwxb12,bs.Degree as cwzgxw12,bs.Birthday as cwcsrq12,bs.Position1 as cwzc12,bs.Specialty as cwcszy12,bs.MobileTelephone as cwyddh12,bs.Phone as cwgddh12,bs.Email as cwdzxx12,bs.Fax as cwczhm12,bs.Zjhm as cwzjhm12,bs.Zjlx as cwzjlx12 "
@@ -309,7 +309,7 @@ namespace Special
                     dt.Dispose();
                     #endregion
 
-                    this.Invoke((IncreaseHandle)myIncrease, 6, 16 + "%");
+                    this.Invoke(myIncrease, 6, 16 + "%");
 
 
                     #region //年度计划及完成目标
@@ -345,7 +345,7 @@ namespace Special
                         dt.Dispose();
 
                     }
-                    this.Invoke((IncreaseHandle)myIncrease, 3, 19 + "%");
+                    this.Invoke(myIncrease, 3, 19 + "%");
                     if (cjjzq == cjjzz)
                     {
                         wordUtil.InsertValue("ndrw1322", Convert.ToString(cjjzq));
@@ -440,7 +440,7 @@ namespace Special
                         }
                     }
                     dt.Dispose();
-                    this.Invoke((IncreaseHandle)myIncrease, 4, 23 + "%");
+                    this.Invoke(myIncrease, 4, 23 + "%");
 
                     #endregion
 
@@ -490,7 +490,7 @@ namespace Special
 
                     }
                     dt.Dispose();
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 28 + "%");
+                    this.Invoke(myIncrease, 5, 28 + "%");
                     #endregion
 
 
@@ -541,7 +541,7 @@ namespace Special
                     }
                     dt.Dispose();
 
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 33 + "%");
+                    this.Invoke(myIncrease, 5, 33 + "%");
                     #endregion
 
                     #region 近三年主持的相关研究领域的重要科研项目情况表
@@ -569,7 +569,7 @@ namespace Special
                     }
                     dt.Dispose();
 
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 38 + "%");
+                    this.Invoke(myIncrease, 5, 38 + "%");
                     #endregion
 
                     #region 课题研究经费预算及来源
@@ -709,7 +709,7 @@ namespace Special
                         }
                     }
                     dt.Dispose();
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 43 + "%");
+                    this.Invoke(myIncrease, 5, 43 + "%");
                     #endregion
 
                     #region 分年度课题研究经费预算及来源
@@ -1104,7 +1104,7 @@ namespace Special
                     }
                     dt.Dispose();
                     #endregion
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 48 + "%");
+                    this.Invoke(myIncrease, 5, 48 + "%");
                     #region 年度经费支出预算表
                     sqlCmd = "select ui.UnitName,rp.UnitInfo_Id as LeaderUnit_Id from S_REL_ProUnit rp left join S_UnitInfo ui on ui.auto_id=rp.UnitInfo_Id "
                            + " where  rp.ProInfo_Id=" + Global.projectID;
@@ -1496,7 +1496,7 @@ namespace Special
                     }
                     dt.Dispose();
                     #endregion
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 53 + "%");
+                    this.Invoke(myIncrease, 5, 53 + "%");
                     wordUtil.InsertValue("fktbh710", ktbh);
                     wordUtil.InsertValue("fktmc710", ktmc);
                     rowindex = 27;
@@ -1629,7 +1629,7 @@ namespace Special
                     }
                     dt.Dispose();
 
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 58 + "%");
+                    this.Invoke(myIncrease, 5, 58 + "%");
 
                     sqlCmd = sqlCmd2 + " and CostType='1' and type='0'";
                     dt = dbOpr.DbExecuteDataTable(sqlCmd);
@@ -1745,7 +1745,7 @@ namespace Special
                     }
                     dt.Dispose();
 
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 63 + "%");
+                    this.Invoke(myIncrease, 5, 63 + "%");
 
                     sqlCmd = sqlCmd2 + " and CostType='2' and type='0'";
                     dt = dbOpr.DbExecuteDataTable(sqlCmd);
@@ -1872,7 +1872,7 @@ namespace Special
                     wordUtil.InsertValue("cddwzczj11", Convert.ToString(d10f6));
                     wordUtil.InsertValue("qt11", Convert.ToString(d10g6));
 
-                    this.Invoke((IncreaseHandle)myIncrease, 5, 68 + "%");
+                    this.Invoke(myIncrease, 5, 68 + "%");
                     #region 获取甲方要求相关附加表
                     sqlCmd = "select  Whether1,Whether2,Whether3  from S_Announce where ProInfo_Id =" + Global.projectID + "  and type='4'";
                     dt = dbOpr.DbExecuteDataTable(sqlCmd);
@@ -1885,7 +1885,7 @@ namespace Special
                     }
                     dt.Dispose();
 
-                    this.Invoke((IncreaseHandle)myIncrease, 4, 72 + "%");
+                    this.Invoke(myIncrease, 4, 72 + "%");
 
                     sqlCmd = "select  ZjName1,GjCompany1,HbSake1,ZjName2,GjCompany2,HbSake2,CompanyName,HbSake from S_ResponsibleInfo where ProInfo_Id =" + Global.projectID + "  and type='4'";
                     dt = dbOpr.DbExecuteDataTable(sqlCmd);
@@ -1902,7 +1902,7 @@ namespace Special
                     }
                     dt.Dispose();
 
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 73 + "%");
+                    this.Invoke(myIncrease, 1, 73 + "%");
 
                     sqlCmd = "select  JdName1,JdName2,JdName3,JdName4,JdName5,JdName6,JdName7,JdName8,ZmFile1,ZmFile2,ZmFile3,ZmFile4,ZmFile5,ZmFile6,ZmFile7,ZmFile8 from K_ResponsibleInfo where ProInfo_Id =" + Global.projectID + "  and type='4'";
                     dt = dbOpr.DbExecuteDataTable(sqlCmd);
@@ -2035,58 +2035,58 @@ namespace Special
                         }
                     }
                     dt.Dispose();
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 74 + "%");
+                    this.Invoke(myIncrease, 1, 74 + "%");
                     wordUtil.InsertHtml("ktjj12", ws.getKYBGHtmlPath(Global.projectID, "0", "1"));//课题简介
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 75 + "%");
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 76 + "%");
+                    this.Invoke(myIncrease, 1, 75 + "%");
+                    this.Invoke(myIncrease, 1, 76 + "%");
                     wordUtil.InsertHtml("byxfx21", ws.getKYBGHtmlPath(Global.projectID, "0", "2"));//本课题需要解决的关键性科学难题、社会问题、科技问题
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 77 + "%");
+                    this.Invoke(myIncrease, 1, 77 + "%");
                     wordUtil.InsertHtml("byxfx22", ws.getKYBGHtmlPath(Global.projectID, "0", "3"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 79 + "%");
+                    this.Invoke(myIncrease, 1, 79 + "%");
                     wordUtil.InsertHtml("byxfx23", ws.getKYBGHtmlPath(Global.projectID, "0", "4"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 80 + "%");
+                    this.Invoke(myIncrease, 1, 80 + "%");
                     wordUtil.InsertHtml("mbhrw31", ws.getKYBGHtmlPath(Global.projectID, "0", "5"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 81 + "%");
+                    this.Invoke(myIncrease, 1, 81 + "%");
                     wordUtil.InsertHtml("mbhrw311", ws.getKYBGHtmlPath(Global.projectID, "0", "6"));//研究内容
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 82 + "%");
+                    this.Invoke(myIncrease, 1, 82 + "%");
                     wordUtil.InsertHtml("mbhrw312", ws.getKYBGHtmlPath(Global.projectID, "0", "7"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 83 + "%");
+                    this.Invoke(myIncrease, 1, 83 + "%");
                     wordUtil.InsertHtml("ktjsfa41", ws.getKYBGHtmlPath(Global.projectID, "0", "8s"));
                     wordUtil.InsertHtml("ktjsfa41", ws.getKYBGHtmlPath(Global.projectID, "0", "8"));//课题研究技术路线
                     wordUtil.InsertHtml("ktjsfa412", ws.getKYBGHtmlPath(Global.projectID, "0", "8-1s"));
                     wordUtil.InsertHtml("ktjsfa412", ws.getKYBGHtmlPath(Global.projectID, "0", "8-1"));//课题关键技术创新之处
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 84 + "%");
+                    this.Invoke(myIncrease, 1, 84 + "%");
                     wordUtil.InsertHtml("ktjsfa42", ws.getKYBGHtmlPath(Global.projectID, "0", "9"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 85 + "%");
+                    this.Invoke(myIncrease, 1, 85 + "%");
                     wordUtil.InsertHtml("yqcp43", ws.getKYBGHtmlPath(Global.projectID, "0", "10"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 86 + "%");
+                    this.Invoke(myIncrease, 1, 86 + "%");
                     wordUtil.InsertHtml("yqcp431", ws.getKYBGHtmlPath(Global.projectID, "0", "11"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 87 + "%");
+                    this.Invoke(myIncrease, 1, 87 + "%");
                     wordUtil.InsertHtml("yqcp432", ws.getKYBGHtmlPath(Global.projectID, "0", "12"));//预期研究成果
                     wordUtil.InsertHtml("yqcp4321", ws.getKYBGHtmlPath(Global.projectID, "0", "12-1"));//预期研究成果
 
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 88 + "%");
+                    this.Invoke(myIncrease, 1, 88 + "%");
                     wordUtil.InsertHtml("yqcp433", ws.getKYBGHtmlPath(Global.projectID, "0", "13"));//预期的社会效益的相关参考指标
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 89 + "%");
+                    this.Invoke(myIncrease, 1, 89 + "%");
                     wordUtil.InsertHtml("jctjhys51", ws.getKYBGHtmlPath(Global.projectID, "0", "14"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 90 + "%");
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 91 + "%");
+                    this.Invoke(myIncrease, 1, 90 + "%");
+                    this.Invoke(myIncrease, 1, 91 + "%");
                     wordUtil.InsertHtml("jctjhys52", ws.getKYBGHtmlPath(Global.projectID, "0", "15"));//与本课题有关的国内外进展情况
                     wordUtil.InsertHtml("jctjhys522", ws.getKYBGHtmlPath(Global.projectID, "0", "15-2"));
                     wordUtil.InsertHtml("jctjhys54", ws.getKYBGHtmlPath(Global.projectID, "0", "15-3"));//本课题的研究目标，课题经费和研究期限的依据及合理性分析
                     wordUtil.InsertHtml("jctjhys55", ws.getKYBGHtmlPath(Global.projectID, "0", "15-4"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 92 + "%");
+                    this.Invoke(myIncrease, 1, 92 + "%");
                     wordUtil.InsertHtml("ktzzfs61", ws.getKYBGHtmlPath(Global.projectID, "0", "16"));//课题组织管理方式简述
                     wordUtil.InsertHtml("ktzzfs62", ws.getKYBGHtmlPath(Global.projectID, "0", "16-2"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 93 + "%");
+                    this.Invoke(myIncrease, 1, 93 + "%");
                     wordUtil.InsertHtml("yssm741", ws.getKYBGHtmlPath(Global.projectID, "0", "19"));//研究基础和工作条件的文字说明
                     wordUtil.InsertHtml("yssm742", ws.getKYBGHtmlPath(Global.projectID, "0", "19-2"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 94 + "%");
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 95 + "%");
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 96 + "%");
+                    this.Invoke(myIncrease, 1, 94 + "%");
+                    this.Invoke(myIncrease, 1, 95 + "%");
+                    this.Invoke(myIncrease, 1, 96 + "%");
                     wordUtil.InsertHtml("sc8", ws.getKYBGHtmlPath(Global.projectID, "0", "20"));
 
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 97 + "%");
+                    this.Invoke(myIncrease, 1, 97 + "%");
                     wordUtil.InsertHtml("fj91", ws.getKYBGHtmlPath(Global.projectID, "0", "21"));
                     System.Threading.Thread.Sleep(300);
                     wordUtil.InsertHtml("fj92", ws.getKYBGHtmlPath(Global.projectID, "0", "22"));
@@ -2100,7 +2100,7 @@ namespace Special
                     wordUtil.InsertHtml("fj96", ws.getKYBGHtmlPath(Global.projectID, "0", "28"));
                     System.Threading.Thread.Sleep(300);
                     wordUtil.InsertHtml("fj97", ws.getKYBGHtmlPath(Global.projectID, "0", "26"));
-                    this.Invoke((IncreaseHandle)myIncrease, 1, 98 + "%");
+                    this.Invoke(myIncrease, 1, 98 + "%");
                     dbOpr.DbConnectionClose();
                 }
                 catch (Exception e)
@@ -2109,10 +2109,10 @@ namespace Special
                 }
 
                 wordUtil.SaveDocument(path);
-                this.Invoke((IncreaseHandle)myIncrease, 1, 99 + "%");
+                this.Invoke(myIncrease, 1, 99 + "%");
 
                 Global.wordPath = path;
-                this.Invoke((IncreaseHandle)myIncrease, 3, 100 + "%");
+                this.Invoke(myIncrease, 3, 100 + "%");
             }
 
 
