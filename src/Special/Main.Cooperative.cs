@@ -158,6 +158,10 @@ namespace Special
 							{
 								researchTime = Convert.ToString(years + 1);
 							}
+							else
+							{
+								researchTime = (years + Convert.ToInt32(researchTime) / 12.0).ToString("0.##");
+							}
 							wordObject.InsertValue("ktssqx11", researchTime);
 							wordObject.InsertValue("qssjn11", myTable.Rows[0]["BeginYear"].ToString());
 							wordObject.InsertValue("qssjy11", myTable.Rows[0]["BeginMonth"].ToString());

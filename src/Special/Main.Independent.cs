@@ -170,6 +170,10 @@ namespace Special
                         {
                             time1 = Convert.ToString(years + 1);
                         }
+                        else
+                        {
+                            time1 = (years + Convert.ToInt32(time1) / 12.0).ToString("0.##");
+                        }
 
                         
                         word.InsertValue("ktssqx11", time1);

@@ -170,6 +170,10 @@ namespace Special
                         {
                             ndfw = Convert.ToString(ndy + 1);
                         }
+                        else
+                        {
+                            ndfw = (ndy + ndm / 12.0).ToString("0.##");
+                        }
                         wordUtil.InsertValue("ktssqx11", ndfw);
                         wordUtil.InsertValue("qssjn11", dt.Rows[0]["BeginYear"].ToString());
                         wordUtil.InsertValue("qssjy11", dt.Rows[0]["BeginMonth"].ToString());

@@ -136,6 +136,10 @@ namespace Special
                         {
                             researchTime = Convert.ToString(years + 1);
                         }
+                        else
+                        {
+                            researchTime = (years + Convert.ToInt32(researchTime) / 12.0).ToString("0.##");
+                        }
 
                         mywordUtil.InsertValue("ktssqx11", researchTime);
                         mywordUtil.InsertValue("qssjn11", dt.Rows[0]["BeginYear"].ToString());

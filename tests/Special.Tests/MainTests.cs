@@ -125,6 +125,8 @@ namespace Special.Tests
             Assert.Contains("品种选育", doc);
             Assert.Contains("520", doc);
             Assert.Contains(bearForm, doc);
+            Assert.Contains("<a name=\"ktssqx11\">1.25</a>", doc);
+            Assert.Contains("<a name=\"zzxm12\">李四</a>", doc);
         }
 
         [Theory]

@@ -17,11 +17,11 @@ namespace Special.Tests
         {
             TestDb.Fresh(dir);
             TestDb.Exec(
-                "insert into S_UnitInfo (auto_id, UnitName, ZzjgDm, Telephone) values (1, '甲研究所', 'ZZ001', '010-1'), (2, '乙大学', 'ZZ002', '010-2'), (3, '丙公司', 'ZZ003', '010-3'), (4, '丁中心', 'ZZ004', '010-4')",
+                "insert into S_UnitInfo (auto_id, UnitName, ZzjgDm, Telephone, Groupleader_Id, FGroupleader_Id) values (1, '甲研究所', 'ZZ001', '010-1', 2, 3), (2, '乙大学', 'ZZ002', '010-2', null, null), (3, '丙公司', 'ZZ003', '010-3', null, null), (4, '丁中心', 'ZZ004', '010-4', null, null)",
                 "insert into S_People (auto_id, PeopleName, Sex, Age, Specialty) values (1, '张三', '男', 45, '育种'), (2, '李四', '女', 38, '栽培'), (3, '王五', '男', 30, '植保')",
                 "insert into p_manual (auto_id, ManualName) values (1, '水稻育种')",
                 "insert into S_ProjectInfo (auto_id, PGUID, manual_id, ManualName, DeclareType_Id, ImburseMode_Id, proyear, zx, pro, keti, ketianpai, LeaderUnit_Id, Principal, UnitSum, BeginYear, BeginMonth, EndYear, EndMonth, Direction, Gwzl, KtrsGj, Trrys, SubmitState, ifComplete, UpdateDate) " +
-                "values (1, 'g1', 1, '水稻育种', " + declareType + ", 1, '2013', 'ZX', '01', '02', '03', 1, 1, 3, 2013, 1, 2014, 12, '农业方向', 2, 5, 60, '" + submitState + "', '0', '2013-05-01')",
+                "values (1, 'g1', 1, '水稻育种', " + declareType + ", 1, '2013', 'ZX', '01', '02', '03', 1, 1, 3, 2013, 1, 2014, 4, '农业方向', 2, 5, 60, '" + submitState + "', '0', '2013-05-01')",
                 "insert into S_REL_ProUnit (ProInfo_Id, UnitInfo_Id, IsLeader) values (1, 1, '1'), (1, 2, '3'), (1, 3, '3'), (1, 4, '3')",
                 "insert into K_ProFbInfo (auto_id, ProInfo_Id, LeaderUnit_Id, Principal, FbNumber, Gwzl, KtrsGj, Trrys) values (1, 1, 1, 1, '001', 1, 3, 30), (2, 1, 2, 2, '002', 1, 2, 20), (3, 1, 3, 3, '003', 0, 1, 10), (4, 1, 4, 3, '004', 0, 1, 0)",
                 "insert into S_REL_UnitPeople (ProInfo_Id, unit_id, PeopleId, Rylb, WorkTime, Zrfg) values (1, 1, 1, '1', 10, '总负责'), (1, 2, 2, '3', 8, '栽培试验'), (1, 1, 3, '4', 6, '植保')",

@@ -25,6 +25,8 @@ namespace Special.Tests
             Assert.Contains("品种选育", doc);
             Assert.Contains("731", doc);
             Assert.Contains("QRCode.png", doc);
+            Assert.Contains("<a name=\"ktssqx11\">1.25</a>", doc);
+            Assert.Contains("<a name=\"zzxm12\">李四</a>", doc);
         }
 
         [Theory]

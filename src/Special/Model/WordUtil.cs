@@ -130,9 +130,15 @@ namespace Special.Model
         {
             object fileName = path;
             object saveChanges = false;
-            wordDoc.SaveAs(ref fileName);
-            wordDoc.Close(ref saveChanges, ref missing, ref missing);
-            wordApp.Quit(ref saveChanges, ref missing, ref missing);
+            try
+            {
+                wordDoc.SaveAs(ref fileName);
+            }
+            finally
+            {
+                wordDoc.Close(ref saveChanges, ref missing, ref missing);
+                wordApp.Quit(ref saveChanges, ref missing, ref missing);
+            }
         }
 
         /// <summary>
